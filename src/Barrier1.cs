@@ -1,0 +1,308 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// A barrier with idle, inactive, active and back-idle looks. Only the active state ends the round
+/// on contact. The public statics are shared by every Barrier1 instance, and speedMultiplier starts
+/// at 10.
+/// </summary>
+[System.Serializable]
+public class Barrier1 : MonoBehaviour {
+	
+	//if value is 1 it uses t in x=2t^2-4t, if 2 it uses t in x=t^2+4t
+	public static int lerpType;
+	
+	//if value is 1 then the barrier will become alpha sometime during the game
+	public static int alphaType;
+	
+	//for choosing the material of the barrier 1 and 2
+	public static int materialNumber;
+	
+	//for choosing which type of movement it will have at the start
+	public static int movementType;
+	
+	//we need a way that the lerps start at the beginning of the y animation curve, some start at 0 (which is y=0),the others start at restStatePosition
+	public static int animPosition;
+	
+	//for use in different states described by arrays and changes by x state
+	public static int stateChange;
+	
+	//for delaying lerp update so it waits until all barriers are instantiated
+	public static bool delayIsOn;
+	
+	//the time the delay waits
+	public static float yieldTime;
+	
+	//for not turning it on from trigger
+	public static bool triggerOff;
+	
+	//for moving speed
+	public static float speedMultiplier = 10f;
+	
+	//get the different scripts that controls the flow of the game
+	public GameEventHandler gameEventHandler;
+	public SpaceEventHandler spaceEventHandler;
+	public PlanetEventHandler planetEventHandler;
+	public TutorialEventHandler2 tutorialEventHandler2;
+	
+	//this is to get the near miss scripts
+	public NearMiss1 nearMiss1;
+	public PlanetNearMiss1 planetNearMiss1;
+	
+	/// <summary>
+	/// Starts at 0, which matches no state, so contact does nothing until ChangeState is called.
+	/// </summary>
+	private int state;
+	
+	/// <summary>
+	/// State ids passed to ChangeState. Any other value is still stored but changes no look and
+	/// never counts as active.
+	/// </summary>
+	private int stateIdle = 1;
+	private int stateInactive = 2;
+	private int stateActive = 3;
+	private int stateBackIdle = 4;
+	
+	//a boolean that controls the delay of movement, it has to wait for all barriers to instantiate before
+	private bool movementIsOn ;
+	
+	//the end position of the barriers movement, the other position is set as the actual position of the object at instantiation
+	private Vector2 endPos ;
+	
+	//redundant in solo barriers, not in obstacle barriers
+	private float height;
+	
+	//for the pulse start
+	private bool pulseOne ;
+	
+	//for turning off as soon as one has touched (for two player mode when trigger exists)
+	private bool stayOff ;
+	
+	//for turning off as soon as one has touched (for two player mode when trigger enters)
+	private bool enterOff ;
+	
+	//for not allowing game to be constantly updated by the alpha method
+	private bool constantAlphaOff ;
+	
+	private Vector3 firstPos;
+	private Vector3 secondPos;
+	
+	//the colours of the barriers
+	public Material idleMaterial;
+	public Material inactiveMaterial;
+	public Material activeMaterial;
+	public Material inactiveMaterial2;
+	public Material activeMaterial2;
+	
+	//sound when the object switches state
+	public AudioClip soundInactive;
+	public AudioClip soundActive;
+	
+	//flash effect when barrier is activated
+	public GameObject flashActive;
+	
+	//the three different flash and the two types of end barriers with the corresponding colours
+	public GameObject barrierEndFlash1;
+	public GameObject barrierEndFlash2;
+	public GameObject barrierEndFlash3;
+	public GameObject endBarrier1;
+	public GameObject endBarrier2;
+
+	public GameObject GameOverText;	
+		
+	//yield return in c# translated from unity script, for delaying the movement patterns...
+	public virtual   IEnumerator  delayTime (){
+		movementIsOn=false;
+		yield return new WaitForSeconds (yieldTime);
+		movementIsOn=true;
+	}
+	
+	//change state of the barrier
+	public virtual   void  ChangeState ( int  newState  ){
+		//take the integer from the hash function index to state in main script at which I took this whole method
+		state = (int) newState;
+		//idle state (same as inactive just a little more faded?
+		if(state == (int) stateIdle )
+		{
+			((   Renderer  )renderer).material =  idleMaterial  ;
+			//less alpha than the other types, they can only get to 0.75
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			
+			//resets the near miss scripts
+			NearMiss1.nearActive=false;
+			// nearActive is cleared on every idle, inactive and back-idle change so near misses
+			// only count while a barrier is active.
+			PlanetNearMiss1.nearActive=false;
+		}	
+		
+		//for when going active
+		if(state == (int) stateActive ) 
+		if((GameEventHandler.gameActive == true || SpaceEventHandler.gameActive== true || TutorialEventHandler2.gameActive== true || PlanetEventHandler.gameActive== true))
+		{
+			//changes material and scale/height of ending
+			int switchexpr_1 = (int) (materialNumber);
+			// state was set to active before the gameActive check above. With no game active, the
+			// barrier still ends the round on contact but keeps its old look and near-miss flag. A
+			// materialNumber outside 1 to 3 keeps the old material.
+			if (switchexpr_1 == 1) {
+				((Renderer)renderer).material =  activeMaterial  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			} else if (switchexpr_1 == 2) {
+				((Renderer)renderer).material =  activeMaterial2  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			} else if (switchexpr_1 == 3) {
+				((Renderer)renderer).material =  activeMaterial2  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			}
+			// The flash is spawned at this barrier's position and rotation. PlayOneShot needs an
+			// AudioSource on this object.
+			GameObject activeFlash = (GameObject) Instantiate((UnityEngine.Object) flashActive,((	Transform )transform).position,((	Transform )transform).rotation  );
+			((AudioSource) audio).PlayOneShot( soundActive  );
+			
+			//somewhat more alpha than in idle state max is 1 (notice oscilates between 0 and 1)
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.75f));
+			
+			//turns on the near miss scripts
+			NearMiss1.nearActive=true;
+			// nearActive is static on the near-miss class, so the last barrier to change state
+			// sets it for every barrier sharing that script.
+			PlanetNearMiss1.nearActive=true;
+		}
+		
+		
+		//for when going inactive
+		if(state == (int) stateInactive )
+		{
+			//decides material of the barrier
+			int switchexpr_2 = (int) (materialNumber);
+			// Material 3 reuses the set-2 inactive material. Other values keep whatever material
+			// is on the renderer.
+			if (switchexpr_2 == 1) {
+				((   Renderer  )renderer).material =  inactiveMaterial  ;
+			} else if (switchexpr_2 == 2) {
+				((   Renderer  )renderer).material =  inactiveMaterial2  ;
+			} else if (switchexpr_2 == 3) {
+				((   Renderer  )renderer).material =  inactiveMaterial2  ;
+			}
+			//less alpha than the active modes (max is 1)
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			//make sound
+			((AudioSource) audio).PlayOneShot( soundInactive  );
+			
+			//turns off the near miss scripts
+			NearMiss1.nearActive=false;
+			PlanetNearMiss1.nearActive=false;
+		}
+		
+		// state stays at stateBackIdle here. Contact checks only for stateActive, so for
+		// collisions this behaves like idle.
+		if(state == (int) stateBackIdle ) //here to make it go back to its original material and set state to stateIdle...
+		{
+			//back to regular colour
+			((   Renderer  )renderer).material =  idleMaterial  ;
+			((AudioSource) audio).PlayOneShot( soundInactive  );
+			//less alpha than the other types (max is 1)
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			
+			//resets it so it won't betray the near miss counting
+			NearMiss1.nearActive=false;
+			PlanetNearMiss1.nearActive=false;
+		}	
+		
+	}
+	
+	/// <summary>
+	/// Only colliders tagged "Fader" count. enterOff and stayOff are private and nothing in this
+	/// class clears them, so this crash fires at most once per barrier instance.
+	/// </summary>
+	public virtual   void  OnTriggerEnter ( Collider  other  ){
+		//when hit by player it will say game's over and then fade
+		//checks if its active and if game's over hasn't been activated before
+		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )if(enterOff == false)
+		{
+			//different scale of the crash-s
+			int switchexpr_3 = (int) (materialNumber);
+			// Materials 2 and 3 share endBarrier2 and differ only in their flash.
+			if (switchexpr_3 == 1) {
+				Instantiate((UnityEngine.Object) barrierEndFlash1,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier1,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_3 == 2) {
+				Instantiate((UnityEngine.Object) barrierEndFlash2,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_3 == 3) {
+				Instantiate((UnityEngine.Object) barrierEndFlash3,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			}
+			
+			//everythings colours, score and paus ability off
+			GameEventHandler.gameOverOn =true;
+			// The tutorial handler gets no gameOverOn. It is told through passType instead.
+			SpaceEventHandler.gameOverOn =true;
+			PlanetEventHandler.gameOverOn =true;
+			
+			//so it gets the overlay right...
+			TutorialEventHandler2.passType=1;
+			
+			//to accert one time only
+			stayOff=true;
+			// Setting stayOff as well keeps OnTriggerStay from repeating the crash on the next
+			// physics step while the player is still inside.
+			enterOff=true;
+		}
+	}
+	/// <summary>
+	/// Runs every physics step while overlapping. stayOff is only set by OnTriggerEnter, so once an
+	/// enter has ended the round this path stays silent.
+	/// </summary>
+	public virtual   void  OnTriggerStay ( Collider  other  ){
+		//his is when I used the trigger in two player mode
+		
+		
+		//when hit by player it will say game's over and then fade
+		//checks if its active and if game's over hasn't been activated before
+		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )if(stayOff == false)
+		{
+			//different scale of the crash-s
+			int switchexpr_4 = (int) (materialNumber);
+			if (switchexpr_4 == 1) {
+				Instantiate((UnityEngine.Object) barrierEndFlash1,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier1,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_4 == 2) {
+				
+				Instantiate((UnityEngine.Object) barrierEndFlash2,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_4 == 3) {
+				Instantiate((UnityEngine.Object) barrierEndFlash3,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			}
+			
+			//everythings colours, score and paus ability off
+			GameEventHandler.gameOverOn =true;
+			SpaceEventHandler.gameOverOn =true;
+			PlanetEventHandler.gameOverOn =true;
+			
+			//so it gets the overlay right...
+			TutorialEventHandler2.passType=1;
+		}
+	}
+	
+	
+	/// <summary>
+	/// GetComponent searches only this GameObject and gives null where a handler is absent. The
+	/// static flags used above do not depend on these references.
+	/// </summary>
+	public virtual   void  Main (){
+		//this was here because the barrier can't find the scripts.. or doesnt search in time?
+			//they were show in higherarchy
+			gameEventHandler = (GameEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(GameEventHandler) );
+			spaceEventHandler = (SpaceEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(SpaceEventHandler) );
+			planetEventHandler = (PlanetEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetEventHandler) );
+			tutorialEventHandler2 = (TutorialEventHandler2) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(TutorialEventHandler2) );
+			
+			nearMiss1 = (NearMiss1) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(NearMiss1) );
+			planetNearMiss1 = (PlanetNearMiss1) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetNearMiss1) );
+
+
+
+	}
+}

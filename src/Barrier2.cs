@@ -1,0 +1,232 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Like Barrier1 but with no back-idle state and no OnTriggerEnter. The statics are shared by all
+/// Barrier2 instances, and speedMultiplier starts at 2.5.
+/// </summary>
+[System.Serializable]
+public class Barrier2 : MonoBehaviour {
+	
+  //if value is 1 it uses t in x=2t^2-4t, if 2 it uses t in x=t^2+4t
+  public static int lerpType ;
+  
+  //if value is 1 then the barrier will become alpha sometime during the game
+  public static int alphaType; 
+  
+  //for choosing the material of the barrier 1 and 2
+  public static int materialNumber;
+  
+  //for choosing which type of movement it will have at the start
+  public static int movementType;
+    
+  //we need a way that the lerps start at the beginning of the y animation curve, some start at 0 (which is y=0),the others start at restStatePosition
+  public static int animPosition;
+	
+  //for use in different states described by arrays and changes by x state
+  public static int stateChange;
+  
+  //for delaying lerp update so it waits until all barriers are instantiated
+  public static bool delayIsOn;
+  
+  //the time the delay waits
+  public static float yieldTime;
+  
+  //for not turning it on from trigger
+  public static bool triggerOff;
+  
+  //for moving speed
+  public static float speedMultiplier = 2.5f;
+  
+  
+  //get the different scripts that controls the flow of the game
+  public GameEventHandler gameEventHandler ;
+  public SpaceEventHandler spaceEventHandler ;
+  public PlanetEventHandler planetEventHandler ;
+  
+  //this is to get the near miss scripts
+  public NearMiss2 nearMiss2;
+  public PlanetNearMiss2 planetNearMiss2;
+	
+	/// <summary>
+	/// Starts at 0, so contact is ignored until ChangeState sets stateActive.
+	/// </summary>
+	private int state;
+	
+	/// <summary>
+	/// State ids passed to ChangeState. Other values are stored but change nothing visible.
+	/// </summary>
+	private int stateIdle = 1;
+	private int stateInactive = 2;
+	private int stateActive = 3;
+	
+	//a boolean that controls the delay of movement, it has to wait for all barriers to instantiate before
+	private bool movementIsOn ;
+	
+	//the end position of the barriers movement, the other position is set as the actual position of the object at instantiation
+	private Vector2 endPos ;
+	
+	//redundant in solo barriers, not in obstacle barriers
+	private float height;
+	
+	private bool pulseOne ;
+	
+	private bool constantAlphaOff ;
+	
+	private Vector3 firstPos;
+	private Vector3 secondPos;
+	//the colours of the barriers
+	public Material idleMaterial;
+	public Material inactiveMaterial;
+	public Material activeMaterial;
+	public Material inactiveMaterial2;
+	public Material activeMaterial2;
+	
+	//sound when the object switches state
+	public AudioClip soundInactive;
+	public AudioClip soundActive;
+	
+	//flash effect when barrier is activated
+	public GameObject flashActive;
+	//the flash effect when player hits obsticle
+	public GameObject barrierEndFlash1;
+	public GameObject barrierEndFlash2;
+	public GameObject barrierEndFlash3;
+	public GameObject endBarrier1;
+	public GameObject endBarrier2;
+	public GameObject GameOverText;
+	
+	
+	//yield return in c# translated from unity script, for delaying the movement patterns...
+	public virtual   IEnumerator  delayTime (){
+		// Must run through StartCoroutine. movementIsOn is false for yieldTime seconds.
+		movementIsOn=false;
+		yield return new WaitForSeconds (yieldTime);
+		movementIsOn=true;
+	}
+	
+	//change state of the barrier
+	public virtual   void  ChangeState ( int  newState  ){
+		//take the integer from the hash function index to state in main script at which I took this whole method
+		state = (int) newState;
+		//idle state (same as inactive just a little more faded?
+		if(state == (int) stateIdle )
+		{
+			((   Renderer  )renderer).material =  idleMaterial  ;
+			//less alpha than the other types, they can only get to 0.75
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			
+			//resets the near miss scripts
+			NearMiss2.nearActive=false;
+			PlanetNearMiss2.nearActive=false;
+		}	
+		
+		//for when going active
+		if(state == (int) stateActive ) 
+		if((GameEventHandler.gameActive == true || SpaceEventHandler.gameActive== true || PlanetEventHandler.gameActive== true))
+		{
+			//changes material and scale/height of ending
+			int switchexpr_1 = (int) (materialNumber);
+			// state was already recorded before the gameActive check, which here does not include
+			// the tutorial handler. A materialNumber outside 1 to 3 keeps the old material.
+			if (switchexpr_1 == 1) {
+				((   Renderer  )renderer).material =  activeMaterial  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			} else if (switchexpr_1 == 2) {
+				((   Renderer  )renderer).material =  activeMaterial2  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			} else if (switchexpr_1 == 3) {
+				((   Renderer  )renderer).material =  activeMaterial2  ;
+				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			}
+			// PlayOneShot needs an AudioSource on this object. The z scale is then overwritten to
+			// 0.75 whatever the material.
+			GameObject activeFlash = (GameObject) Instantiate((UnityEngine.Object) flashActive,((	Transform )transform).position, ((	Transform )transform).rotation  );
+			((AudioSource) audio).PlayOneShot( soundActive  );
+			
+			//somewhat more alpha than in idle state max is 1 (notice oscilates between 0 and 1)
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.75f));
+			
+			//turns on the near miss scripts
+			NearMiss2.nearActive=true;
+			// These flags are static, so the most recent Barrier2 state change decides near-miss
+			// counting for all of them.
+			PlanetNearMiss2.nearActive=true;
+		}
+		
+		
+		//for when going inactive
+		if(state == (int) stateInactive )
+		{
+			//decides material of the barrier
+			int switchexpr_2 = (int) (materialNumber);
+			// Material 3 reuses the set-2 inactive material. Other values keep the current one.
+			if (switchexpr_2 == 1) {
+				((   Renderer  )renderer).material =  inactiveMaterial  ;
+			} else if (switchexpr_2 == 2) {
+				((   Renderer  )renderer).material =  inactiveMaterial2  ;
+			} else if (switchexpr_2 == 3) {
+				((   Renderer  )renderer).material =  inactiveMaterial2  ;
+			}
+			//less alpha than the active modes (max is 1)
+			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			//make sound
+			((AudioSource) audio).PlayOneShot( soundInactive  );
+			
+			//turns off the near miss scripts
+			NearMiss2.nearActive=false;
+			PlanetNearMiss2.nearActive=false;
+		}
+	}
+	
+	/// <summary>
+	/// With no one-shot flag, each physics step of overlap while active spawns another flash and
+	/// end barrier and sets gameOverOn again. Only "Fader"-tagged colliders count.
+	/// </summary>
+	public virtual   void  OnTriggerStay ( Collider  other  ){
+		//this are only 2 player mode, since it is a trigger the barrier doesnt use on trigger enter, but on trigger stay instead
+		
+		//when hit by player it will say game's over and then fade
+		//checks if its active
+		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )
+		{
+			//different scale of the crash-s
+			int switchexpr_3 = (int) (materialNumber);
+			// Materials 2 and 3 share endBarrier2 and differ only in flash.
+			if (switchexpr_3 == 1) {
+				Instantiate((UnityEngine.Object) barrierEndFlash1,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier1,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_3 == 2) {
+				Instantiate((UnityEngine.Object) barrierEndFlash2,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			} else if (switchexpr_3 == 3) {
+				Instantiate((UnityEngine.Object) barrierEndFlash3,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			}
+			
+			//everythings colours, score and paus ability off
+			GameEventHandler.gameOverOn =true;
+			// Unlike Barrier1, the tutorial's passType is not set here.
+			SpaceEventHandler.gameOverOn =true;
+			PlanetEventHandler.gameOverOn =true;
+		}
+	}
+	
+	/// <summary>
+	/// GetComponent looks only on this GameObject and gives null for any handler not attached to
+	/// it.
+	/// </summary>
+	public virtual   void  Main (){
+		//this was here because the barrier can't find the scripts.. or doesnt search in time?
+			//they were show in higherarchy
+			gameEventHandler = (GameEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(GameEventHandler) );
+			spaceEventHandler = (SpaceEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(SpaceEventHandler) );
+			planetEventHandler = (PlanetEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetEventHandler) );
+			
+			nearMiss2 = (NearMiss2) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(NearMiss2) );
+			planetNearMiss2 = (PlanetNearMiss2) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetNearMiss2) );
+
+
+
+	}
+}

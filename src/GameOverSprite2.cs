@@ -1,0 +1,60 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class GameOverSprite2 : MonoBehaviour {
+
+	// Private
+
+	private bool alphaTrigger;
+	private float alphaFade;
+	
+	// Methods
+
+	public virtual void  Start (){
+		Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+		float tmpVar1 = tmpVar0.a = 0.5f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+		
+		alphaTrigger = false;
+		
+		StartCoroutine(FadeDelay());
+		
+		// This can be set after StartCoroutine because FadeDelay waits 0.25 s before raising
+		// alphaTrigger.
+		alphaFade = 0.5f;
+	}
+	
+	public virtual IEnumerator  FadeDelay (){
+		yield return new WaitForSeconds (0.25f);
+		
+		alphaTrigger = true;
+	}
+	
+	/// <summary>
+	/// Once FadeDelay finishes, alpha drops 3 per second from 0.5. It stops at 0.15 after about
+	/// 0.12 s, so the sprite stays faintly visible.
+	/// </summary>
+	public virtual void  Update (){
+		if(alphaTrigger){
+			alphaFade -= Time.deltaTime * 3;
+			
+			Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+			float tmpVar1 = tmpVar0.a = alphaFade;
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+			
+			// The last step can overshoot 0.15, so alpha is pinned to exactly 0.15 and the fade
+			// stops.
+			if(alphaFade <= 0.15f){
+				Color tmpVar2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+				float tmpVar3 = tmpVar2.a = 0.15f;
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar2;
+				
+				alphaTrigger = false;
+			}
+		}
+	}
+	
+	// Required by UnityScript to preserve our "class" javascript behavior
+	public virtual void Main() {}
+}

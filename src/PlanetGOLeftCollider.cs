@@ -1,0 +1,109 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PlanetGOLeftCollider : MonoBehaviour
+{
+    public AudioClip inactiveSound;
+    public AudioClip activeSound;
+    public TextMesh retry;
+    #region OBJECT BEING CALLED
+    public LeftFaderSlot leftFaderSlot;
+    public RightFaderSlot rightFaderSlot;
+    public Fader fader;
+    public GOLeft goLeft;
+    public GoRight goRight;
+    public GameOverTitleText gameOverTitleText;
+    public Barrier1 bar1;
+    public Barrier2 bar2;
+    public Barrier3 bar3;
+    public Barrier4 bar4;
+    public Edges edges;
+    public PlanetTimeAndScore planetTimeAndScore;
+    public PlanetArrowSpawner planetArrowSpawner;
+    public Menu menu;
+    public SpectrumBlockPlanet spectrumBlockPlanet;
+    public PlanetTimer planetTimer;
+    public PlanetTranslucent planetTranslucent;
+    #endregion
+    #region allows planet scene to restart
+    /// <summary>
+    /// Guards the trigger so only the first Fader contact acts; later contacts during the 0.25 s
+    /// delay are ignored.
+    /// </summary>
+    private bool restartTriggered;
+    public void Start (){
+        restartTriggered = false;
+    }
+    /// <summary>
+    /// Only colliders tagged "Fader" count, and only once per scene load.
+    /// </summary>
+    public void OnTriggerEnter (Collider other){
+        // if the fader hits the restart button
+        if (other.tag == "Fader" && !restartTriggered){
+            // play temporary inactive sound
+            audio.PlayOneShot (inactiveSound);
+            // These are static fields set on the classes, not on the referenced instances, so
+            // every instance sees them.
+            LeftFaderSlot.pulse = true;
+            LeftFaderSlot.alphaIndex = 2;
+            // game has been told to restart
+            restartTriggered = true;
+            // play valid sound
+            audio.PlayOneShot(activeSound);
+            // fade all restart objects out
+            GOLeft.lerpType = 2;
+            GoRight.lerpType = 2;
+            GameOverTitleText.alphaType = 2;
+            // don't restart immediately
+            StartCoroutine(RestartDelay());
+            // destroy faders
+            Fader.faderLocked = true;
+            // fade time and fade score out (on same object as time and score)
+            PlanetTimeAndScore.alphaOff = true;
+            // destroy scrollup slider
+            Fader.retrySwipeActive = false;
+            // lerp color slider out
+            SpectrumBlockPlanet.colorLerpType = 2;
+            // lerp timer out
+            PlanetTimer.lerpType = 2;
+            // destroy spawners
+            PlanetArrowSpawner.spawnType = 2;
+            // lerp translucent out
+            PlanetTranslucent.alphaOff = true;
+        }
+    }
+    /// <summary>
+    /// The 0.25 s wait lets the fade-outs set above begin before the start scene loads. Static
+    /// fields set here keep their values across LoadLevel.
+    /// </summary>
+    public IEnumerator RestartDelay (){
+        // load the start scene
+        yield return new WaitForSeconds(0.25f);
+        Application.LoadLevel ("start");
+    }
+    #endregion
+    /// <summary>
+    /// GetComponent searches only this GameObject; a missing component leaves its field null and
+    /// replaces any value assigned in the Inspector.
+    /// </summary>
+    public void Awake (){
+        leftFaderSlot = gameObject.GetComponent<LeftFaderSlot>();
+        rightFaderSlot = gameObject.GetComponent<RightFaderSlot>();
+        fader = gameObject.GetComponent<Fader>();
+        goLeft = gameObject.GetComponent<GOLeft>();
+        goRight = gameObject.GetComponent<GoRight>();
+        gameOverTitleText = gameObject.GetComponent<GameOverTitleText>();
+        bar1 = gameObject.GetComponent<Barrier1>();
+        bar2 = gameObject.GetComponent<Barrier2>();
+        bar3 = gameObject.GetComponent<Barrier3>();
+        bar4 = gameObject.GetComponent<Barrier4>();
+        edges = gameObject.GetComponent<Edges>();
+        planetTimeAndScore = gameObject.GetComponent<PlanetTimeAndScore>();
+        planetArrowSpawner = gameObject.GetComponent<PlanetArrowSpawner>();
+        menu = gameObject.GetComponent<Menu>();
+        spectrumBlockPlanet = gameObject.GetComponent<SpectrumBlockPlanet>();
+        planetTimer = gameObject.GetComponent<PlanetTimer>();
+        planetTranslucent = gameObject.GetComponent<PlanetTranslucent>();
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Start, Update and Main all have empty bodies, so attaching this component adds no behaviour.
+/// </summary>
+public class Touches : MonoBehaviour {
+	
+	public void Start () {
+	
+	}
+	
+	public void Update () {
+	
+	}
+	
+	public void Main () {}
+}
