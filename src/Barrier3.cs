@@ -95,6 +95,114 @@ public class Barrier3 : MonoBehaviour {
 	public GameObject endBarrier2;
 	public GameObject GameOverText;
 	
+	/// <summary>
+	/// Waits off screen at y 8 until lerpType 1 slides it in to its column, x 2.675.
+	/// </summary>
+	public virtual void Start () {
+		firstPos = new Vector3(2.675f, 8, 0);
+		secondPos = new Vector3(2.675f, 0, 0);
+		transform.position = firstPos;
+		// The commands are static and outlive a scene load, so a new round starts with none.
+		lerpType = 0;
+		alphaType = 0;
+		stateChange = 0;
+		animPosition = 0;
+		movementType = 0;
+		delayIsOn = false;
+		yieldTime = 0.5f;
+		constantAlphaOff = false;
+		ChangeState(stateIdle);
+	}
+
+	/// <summary>
+	/// Carries out the handler's commands: each one-shot command is cleared once read.
+	/// </summary>
+	public virtual void Update () {
+		if (delayIsOn) {
+			StartCoroutine(delayTime());
+			delayIsOn = false;
+		}
+
+		switch (stateChange) {
+		case 1:
+			stateChange = 0;
+			ChangeState(stateIdle);
+			break;
+		case 2:
+			stateChange = 0;
+			ChangeState(stateInactive);
+			// The pulse: scale y drops from 3 by 0.2 a frame, then snaps to 2.
+			height = 3;
+			pulseOne = true;
+			break;
+		case 3:
+			stateChange = 0;
+			ChangeState(stateActive);
+			break;
+		}
+
+		// The columns that a move can end in.
+		switch (animPosition) {
+		case 1:
+			animPosition = 0;
+			endPos = new Vector2(2.675f, 0);
+			break;
+		case 2:
+			animPosition = 0;
+			endPos = new Vector2(-2.675f, 0);
+			break;
+		case 3:
+			animPosition = 0;
+			endPos = new Vector2(2.675f, 0);
+			break;
+		}
+
+		// Nothing moves until delayTime has run once after a delayIsOn.
+		if (movementIsOn) {
+			switch (movementType) {
+			case 1:
+				transform.position = Vector2.Lerp(transform.position, endPos, Time.deltaTime * speedMultiplier);
+				if (transform.position == (Vector3)endPos)
+					movementType = 0;
+				break;
+			case 2:
+				transform.position = Vector2.MoveTowards(transform.position, endPos, Time.deltaTime * speedMultiplier);
+				if (transform.position == (Vector3)endPos)
+					movementType = 0;
+				break;
+			}
+		}
+
+		if (pulseOne) {
+			transform.localScale = new Vector3(transform.localScale.x, height, transform.localScale.z);
+			height = height - 0.2f;
+			if (height < 2.0f) {
+				transform.localScale = new Vector3(transform.localScale.x, 2.0f, transform.localScale.z);
+				pulseOne = false;
+			}
+		}
+
+		// lerpType 1 slides in from off screen to the column, 2 slides back out.
+		if (lerpType == 1) {
+			transform.position = Vector3.Lerp(transform.position, secondPos, Time.deltaTime * 10);
+			if (transform.position == secondPos)
+				lerpType = 0;
+		} else if (lerpType == 2) {
+			transform.position = Vector3.Lerp(transform.position, firstPos, Time.deltaTime * 10);
+			if (transform.position == firstPos)
+				lerpType = 0;
+		}
+
+		// alphaType 1 fades the barrier out once, at 5 a second.
+		if (alphaType == 1 && !constantAlphaOff) {
+			Color color = renderer.material.color;
+			color.a = Mathf.Clamp(color.a - Time.deltaTime * 5, 0, 1);
+			renderer.material.color = color;
+			if (color.a == 0)
+				constantAlphaOff = true;
+		}
+	}
+
 	//yield return in c# translated from unity script, for delaying the movement patterns...
 	public virtual   IEnumerator  delayTime (){
 		// Must run through StartCoroutine. movementIsOn is false for yieldTime seconds.
