@@ -37,6 +37,13 @@ public static class Scenes
 
 	static readonly Assembly game = typeof(Fader).Assembly;
 
+	/// <summary>The game's script of that name, case ignored, or null.</summary>
+	static Type Script (string name)
+	{
+		Type type = game.GetType (name, false, true);
+		return type != null && type.IsSubclassOf (typeof(MonoBehaviour)) ? type : null;
+	}
+
 	/// <summary>Empties the running scene and builds the named one; false if there is none.</summary>
 	public static bool Build (string name)
 	{
@@ -53,6 +60,8 @@ public static class Scenes
 			scene.Make (game.GetType (script, true), scene.made);
 		for (int i = 0; i < scene.made.Count; i++)
 			scene.Wire (scene.made [i]);
+		for (int i = 0; i < scene.prefabs.Count; i++)
+			scene.Wire (scene.prefabs [i]);
 		foreach (GameObject go in scene.made)
 			Engine.Add (go);
 		return true;
@@ -62,6 +71,8 @@ public static class Scenes
 	{
 		public string[] scripts;
 		public readonly List<GameObject> made = new List<GameObject> ();
+		/// <summary>Objects to clone, out of the scene; one named after a script carries it.</summary>
+		public readonly List<GameObject> prefabs = new List<GameObject> ();
 		/// <summary>Scripts of another scene that a field here names: held, but not run here.</summary>
 		readonly List<GameObject> elsewhere = new List<GameObject> ();
 
@@ -110,7 +121,17 @@ public static class Scenes
 					if (type.IsSubclassOf (typeof(MonoBehaviour))) {
 						value = Holder (type).GetComponent (type);
 					} else if (type == typeof(GameObject)) {
-						value = new GameObject (label);
+						Type carried = Script (field.Name);
+						GameObject holder = carried == null ? null : made.Find (o => o.components.Exists (carried.IsInstanceOfType));
+						if (holder == null) {
+							holder = new GameObject (label);
+							if (carried != null)
+								holder.AddComponent (carried);
+							prefabs.Add (holder);
+						}
+						value = holder;
+					} else if (type == typeof(TextMesh) && prefabs.Contains (go)) {
+						value = go.GetComponent<TextMesh> ();
 					} else if (type == typeof(TextMesh)) {
 						GameObject text = new GameObject (label);
 						made.Add (text);

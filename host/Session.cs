@@ -72,7 +72,7 @@ public class Session
 			Wait (Number (words [1]));
 			break;
 		case "tap":
-			Engine.Send (Find (words [1]), "OnMouseDown");
+			Tap (Find (words [1]));
 			break;
 		case "tilt":
 			Input.acceleration = new Vector3 (Number (words [1]), 0, 0);
@@ -112,6 +112,18 @@ public class Session
 		default:
 			throw new ArgumentException ("unknown command " + words [0]);
 		}
+	}
+
+	/// <summary>As in Unity, a click lands only on what is in the camera's view.</summary>
+	void Tap (GameObject target)
+	{
+		Camera camera = Camera.main;
+		Vector3 corner = camera.ScreenToWorldPoint (new Vector3 (Screen.width, Screen.height, 0));
+		Vector3 at = target.transform.position;
+		if (Math.Abs (at.x - camera.transform.position.x) > corner.x - camera.transform.position.x
+			|| Math.Abs (at.y - camera.transform.position.y) > corner.y - camera.transform.position.y)
+			throw new ArgumentException (target.name + " is off screen");
+		Engine.Send (target, "OnMouseDown");
 	}
 
 	void Show ()

@@ -9,8 +9,8 @@ public class PlanetArrowSpawner : MonoBehaviour {
 
 	public static int spawnType;
 	private bool arrowsActive;
-	public GameObject leftArrow;
-	public GameObject rightArrow;
+	public GameObject planetLeftArrow;
+	public GameObject planetRightArrow;
 
 	public virtual void Start () {
 		spawnType = 0;
@@ -23,8 +23,8 @@ public class PlanetArrowSpawner : MonoBehaviour {
 			if (arrowsActive){
 				PlanetLeftArrow.maxAlpha += Time.deltaTime * 6;
 				PlanetRightArrow.maxAlpha += Time.deltaTime * 6;
-				Instantiate (leftArrow , this.transform.position , Quaternion.identity);
-				Instantiate (rightArrow, this.transform.position , Quaternion.identity);
+				Instantiate (planetLeftArrow , this.transform.position , Quaternion.identity);
+				Instantiate (planetRightArrow, this.transform.position , Quaternion.identity);
 				arrowsActive = false;
 				StartCoroutine (ArrowDelay());
 			}

@@ -9,8 +9,8 @@ public class SpaceArrowSpawner : MonoBehaviour {
 
 	public static int spawnType;
 	private bool arrowsActive;
-	public GameObject leftArrow;
-	public GameObject rightArrow;
+	public GameObject spaceLeftArrow;
+	public GameObject spaceRightArrow;
 
 	public virtual void Start () {
 		spawnType = 0;
@@ -23,8 +23,8 @@ public class SpaceArrowSpawner : MonoBehaviour {
 			if (arrowsActive){
 				SpaceLeftArrow.maxAlpha += Time.deltaTime * 6;
 				SpaceRightArrow.maxAlpha += Time.deltaTime * 6;
-				Instantiate (leftArrow , this.transform.position , Quaternion.identity);
-				Instantiate (rightArrow, this.transform.position , Quaternion.identity);
+				Instantiate (spaceLeftArrow , this.transform.position , Quaternion.identity);
+				Instantiate (spaceRightArrow, this.transform.position , Quaternion.identity);
 				arrowsActive = false;
 				StartCoroutine (ArrowDelay());
 			}

@@ -2,6 +2,7 @@
 // objects carry (renderers, text, audio, colliders, camera).
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -86,6 +87,7 @@ namespace UnityEngine
 			return (T)GetComponent (typeof(T));
 		}
 
+		/// <summary>A copy with copies of its parts; as in Unity, what pointed into the original points into the copy.</summary>
 		internal GameObject Clone ()
 		{
 			GameObject clone = new GameObject (name + "(Clone)");
@@ -93,6 +95,15 @@ namespace UnityEngine
 			clone.transform.localScale = transform.localScale;
 			for (int i = 1; i < components.Count; i++)
 				clone.components.Add (components [i].CloneFor (clone));
+			foreach (Component part in clone.components)
+				if (part is MonoBehaviour)
+					foreach (FieldInfo field in part.GetType ().GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) {
+						object value = field.GetValue (part);
+						if (value == this)
+							field.SetValue (part, clone);
+						else if (value is Component && components.Contains ((Component)value))
+							field.SetValue (part, clone.components [components.IndexOf ((Component)value)]);
+					}
 			return clone;
 		}
 	}
