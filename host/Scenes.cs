@@ -21,9 +21,11 @@ public static class Scenes
 		{ "fadeout", "GameEventHandler Fader TouchPad Timer GetTime GetHighTime GetScore GetHighScore Barrier1 Barrier2 " +
 			"Barrier3 Barrier4 NearMiss1 NearMiss2 NearMiss3 NearMiss4 GOLeftCollider GORightCollider " +
 			"MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
-		{ "space", "SpaceEventHandler Fader TouchPad SpaceTimer SpaceGOLeftCollider SpaceGORightCollider SpaceGetTime " +
-			"SpaceGetHighTime MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
-		{ "planet", "PlanetEventHandler Fader TouchPad PlanetGOLeftCollider PlanetGORightCollider PlanetGetScore " +
+		{ "space", "SpaceEventHandler Fader TouchPad SpaceTimer SpaceGetTime SpaceGetHighTime Barrier1 Barrier2 Barrier3 Barrier4 SpaceFlash1 SpaceFlash2 " +
+			"SpaceFlash3 SpaceFlash4 SpaceFlash5 SpaceFlash6 SpaceFlash7 SpaceFlash8 SpaceFlash9 SpaceFlashBarrier " +
+			"SpaceGOLeftCollider SpaceGORightCollider MenuButtonCollider RetryButtonCollider " +
+			"ScreenShake ScreenShot" },
+		{ "planet", "PlanetEventHandler Fader TouchPad Barrier1 Barrier2 Barrier3 Barrier4 PlanetGOLeftCollider PlanetGORightCollider PlanetGetScore " +
 			"PlanetGetHighScore PlanetNearMiss1 PlanetNearMiss2 PlanetNearMiss3 PlanetNearMiss4 MenuButtonCollider " +
 			"RetryButtonCollider ScreenShake ScreenShot" },
 		{ "tutorial2", "TutorialEventHandler2 TutorialFader2 TutorialBarrier1 TutorialBarrier4 Barrier2 Barrier3 " +
@@ -34,6 +36,11 @@ public static class Scenes
 
 	/// <summary>The player's fader in each scene: tagged "Fader" and turned 90° about z.</summary>
 	static readonly string[] faders = { "Fader", "StartFader", "TutorialFader2", "TutorialFader", "FaderVid" };
+
+	/// <summary>Prefabs that carry a script of another name: the tutorial's two hit boxes.</summary>
+	static readonly Dictionary<string, string> carries = new Dictionary<string, string> {
+		{ "TutorialEventHandler2.hitBox", "HitBoxCollider" },
+	};
 
 	static readonly Assembly game = typeof(Fader).Assembly;
 
@@ -121,8 +128,9 @@ public static class Scenes
 					if (type.IsSubclassOf (typeof(MonoBehaviour))) {
 						value = Holder (type).GetComponent (type);
 					} else if (type == typeof(GameObject)) {
-						Type carried = Script (field.Name);
-						GameObject holder = carried == null ? null : made.Find (o => o.components.Exists (carried.IsInstanceOfType));
+						string other = null;
+						Type carried = Script (carries.TryGetValue (label, out other) ? other : field.Name);
+						GameObject holder = carried == null || other != null ? null : made.Find (o => o.components.Exists (carried.IsInstanceOfType));
 						if (holder == null) {
 							holder = new GameObject (label);
 							if (carried != null)

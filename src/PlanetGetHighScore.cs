@@ -31,7 +31,7 @@ public class PlanetGetHighScore : MonoBehaviour
         // get the new high score
         int myScore1;
         // GetInt returns 0 for a missing key, so a first run shows "0 pts".
-        myScore1 = PlayerPrefs.GetInt("PlanetHighTime");
+        myScore1 = PlayerPrefs.GetInt("PlanetHighScore");
         // if high score is equal to one, change to 'pt' from 'pts'
         if( myScore1 == 1)
             // if it's one, show as score

@@ -614,7 +614,7 @@ getTime = false;
 }
 }
 public  virtual void  GetPrefs (){
-float  endtime = PlayerPrefs.GetFloat("SpaceEndtime");
+float  endtime = PlayerPrefs.GetFloat("SpaceTiltEndTime");
 float  spaceTiltHighTime = PlayerPrefs.GetFloat("SpaceTiltHighTime");
 float  spaceTouchHighTime = PlayerPrefs.GetFloat("SpaceTouchHighTime");
 int  spaceControlType = PlayerPrefs.GetInt("ControlType");
