@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -34,5 +35,36 @@ public class Play
 	public static float X (string name)
 	{
 		return Engine.Find (name).transform.position.x;
+	}
+
+	/// <summary>The script of that type in the running scene.</summary>
+	public static T Script<T> () where T : MonoBehaviour
+	{
+		return Engine.Find (typeof(T).Name).GetComponent<T> ();
+	}
+
+	/// <summary>The text an object shows, or null where it has none.</summary>
+	public static string Text (string name)
+	{
+		GameObject go = Engine.Find (name);
+		TextMesh text = go == null ? null : (TextMesh)go.components.Find (part => part is TextMesh);
+		return text == null ? null : text.text;
+	}
+
+	/// <summary>Runs the commands, again and again, for that many seconds.</summary>
+	public void Repeat (float seconds, params string[] lines)
+	{
+		for (float t = 0; t < seconds; t += 0.1f) {
+			Run (lines);
+			Run ("wait 0.1");
+		}
+	}
+
+	/// <summary>Touches every barrier until the round is over, as a player who hits the first active one.</summary>
+	public void Crash (Func<bool> over)
+	{
+		for (int i = 0; i < 400 && !over (); i++)
+			Run ("enter Barrier1", "enter Barrier2", "enter Barrier3", "enter Barrier4", "wait 0.05");
+		Assert.True (over ());
 	}
 }
