@@ -12,14 +12,17 @@ public class Play
 	public readonly Session session;
 	readonly StringWriter output = new StringWriter ();
 
-	/// <summary>Starts SCENE with these PlayerPrefs ints set first, e.g. "ControlType", 1.</summary>
+	/// <summary>Starts SCENE with these PlayerPrefs set first, e.g. "ControlType", 1, "HighTime", 5f.</summary>
 	public Play (string scene, params object[] prefs)
 	{
 		PlayerPrefs.path = Path.GetTempFileName ();
 		Input.acceleration = Vector3.zero;
 		Input.buttonsHeld.Clear ();
 		for (int i = 0; i < prefs.Length; i += 2)
-			PlayerPrefs.SetInt ((string)prefs [i], (int)prefs [i + 1]);
+			if (prefs [i + 1] is float)
+				PlayerPrefs.SetFloat ((string)prefs [i], (float)prefs [i + 1]);
+			else
+				PlayerPrefs.SetInt ((string)prefs [i], (int)prefs [i + 1]);
 		session = new Session (scene, output);
 	}
 
