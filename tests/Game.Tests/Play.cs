@@ -63,6 +63,14 @@ public class Play
 		}
 	}
 
+	/// <summary>Plays on until the condition holds, for at most that many seconds.</summary>
+	public void Until (Func<bool> done, float seconds)
+	{
+		for (float t = 0; t < seconds && !done (); t += 0.5f)
+			Run ("wait 0.5");
+		Assert.True (done ());
+	}
+
 	/// <summary>Touches every barrier until the round is over, as a player who hits the first active one.</summary>
 	public void Crash (Func<bool> over)
 	{
