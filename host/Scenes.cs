@@ -26,12 +26,12 @@ public static class Scenes
 			"SpaceGOLeftCollider SpaceGORightCollider MenuButtonCollider RetryButtonCollider " +
 			"ScreenShake ScreenShot" },
 		{ "planet", "PlanetEventHandler Fader TouchPad Barrier1 Barrier2 Barrier3 Barrier4 PlanetGOLeftCollider PlanetGORightCollider PlanetGetScore " +
-			"PlanetGetHighScore PlanetNearMiss1 PlanetNearMiss2 PlanetNearMiss3 PlanetNearMiss4 MenuButtonCollider " +
+			"PlanetGetHighScore PlanetNearMiss1 PlanetNearMiss2 PlanetNearMiss3 PlanetNearMiss4 PlanetSpectrumAnalyzer MenuButtonCollider " +
 			"RetryButtonCollider ScreenShake ScreenShot" },
 		{ "tutorial2", "TutorialEventHandler2 TutorialFader2 TutorialBarrier1 TutorialBarrier4 Barrier2 Barrier3 " +
-			"HitBoxCollider HitBoxFlash HitBoxIndicator SkipButton ScreenShake" },
+			"HitBoxCollider HitBoxFlash HitBoxIndicator SkipButton TutorialSpectrumAnalyzer ScreenShake" },
 		{ "tutorial", "TutorialEventHandler TutorialFader TutorialTimer TutorialNearMiss" },
-		{ "video", "VideoEventHandler" },
+		{ "video", "VideoEventHandler SpectrumVid" },
 	};
 
 	/// <summary>The player's fader in each scene: tagged "Fader" and turned 90° about z.</summary>

@@ -135,7 +135,7 @@ public class Session
 		}
 		GameObject fader = Fader ();
 		if (fader != null)
-			output.WriteLine ("fader x: " + fader.transform.position.x.ToString ("0.###", CultureInfo.InvariantCulture));
+			output.WriteLine ("fader x: " + (fader.transform.position.x + 0f).ToString ("0.###", CultureInfo.InvariantCulture));
 		foreach (KeyValuePair<string, object> pref in PlayerPrefs.all)
 			output.WriteLine (pref.Key + "=" + PlayerPrefs.Format (pref.Value));
 	}
