@@ -26,8 +26,6 @@ namespace UnityEngine
 		{
 			return Vector3.MoveTowards (current, target, maxDistanceDelta);
 		}
-
-		public override string ToString () { return string.Format ("({0:F2}, {1:F2})", x, y); }
 	}
 
 	public struct Vector3
@@ -72,7 +70,7 @@ namespace UnityEngine
 			return current + new Vector3 (target.x - current.x, target.y - current.y, target.z - current.z) * (maxDistanceDelta / distance);
 		}
 
-		public override string ToString () { return string.Format ("({0:F2}, {1:F2}, {2:F2})", x, y, z); }
+		public override string ToString () { return string.Format (System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z); }
 	}
 
 	public struct Vector4
@@ -110,7 +108,7 @@ namespace UnityEngine
 	/// <summary>A rotation; the game turns objects about z only.</summary>
 	public struct Quaternion
 	{
-		public float x, y, z, w;
+		internal float z, w;
 
 		public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
 
