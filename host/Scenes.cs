@@ -21,13 +21,13 @@ public static class Scenes
 		{ "fadeout", "GameEventHandler Fader TouchPad Timer GetTime GetHighTime GetScore GetHighScore Barrier1 Barrier2 " +
 			"Barrier3 Barrier4 NearMiss1 NearMiss2 NearMiss3 NearMiss4 GOLeftCollider GORightCollider " +
 			"MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
-		{ "space", "SpaceEventHandler Fader TouchPad SpaceTimer SpaceGetTime SpaceGetHighTime Barrier1 Barrier2 Barrier3 Barrier4 SpaceFlash1 SpaceFlash2 " +
-			"SpaceFlash3 SpaceFlash4 SpaceFlash5 SpaceFlash6 SpaceFlash7 SpaceFlash8 SpaceFlash9 SpaceFlashBarrier " +
-			"SpaceGOLeftCollider SpaceGORightCollider MenuButtonCollider RetryButtonCollider " +
-			"ScreenShake ScreenShot" },
-		{ "planet", "PlanetEventHandler Fader TouchPad Barrier1 Barrier2 Barrier3 Barrier4 PlanetGOLeftCollider PlanetGORightCollider PlanetGetScore " +
-			"PlanetGetHighScore PlanetNearMiss1 PlanetNearMiss2 PlanetNearMiss3 PlanetNearMiss4 PlanetSpectrumAnalyzer MenuButtonCollider " +
+		{ "space", "SpaceEventHandler Fader TouchPad SpaceTimer SpaceGetTime SpaceGetHighTime Barrier1 Barrier2 " +
+			"Barrier3 Barrier4 SpaceFlash1 SpaceFlash2 SpaceFlash3 SpaceFlash4 SpaceFlash5 SpaceFlash6 SpaceFlash7 " +
+			"SpaceFlash8 SpaceFlash9 SpaceFlashBarrier SpaceGOLeftCollider SpaceGORightCollider MenuButtonCollider " +
 			"RetryButtonCollider ScreenShake ScreenShot" },
+		{ "planet", "PlanetEventHandler Fader TouchPad Barrier1 Barrier2 Barrier3 Barrier4 PlanetGOLeftCollider " +
+			"PlanetGORightCollider PlanetGetScore PlanetGetHighScore PlanetNearMiss1 PlanetNearMiss2 PlanetNearMiss3 " +
+			"PlanetNearMiss4 PlanetSpectrumAnalyzer MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
 		{ "tutorial2", "TutorialEventHandler2 TutorialFader2 TutorialBarrier1 TutorialBarrier4 Barrier2 Barrier3 " +
 			"HitBoxCollider HitBoxFlash HitBoxIndicator SkipButton TutorialSpectrumAnalyzer ScreenShake" },
 		{ "tutorial", "TutorialEventHandler TutorialFader TutorialTimer TutorialNearMiss" },
@@ -65,10 +65,9 @@ public static class Scenes
 		scene.made.Add (camera);
 		foreach (string script in scene.scripts)
 			scene.Make (game.GetType (script, true), scene.made);
-		for (int i = 0; i < scene.made.Count; i++)
-			scene.Wire (scene.made [i]);
-		for (int i = 0; i < scene.prefabs.Count; i++)
-			scene.Wire (scene.prefabs [i]);
+		// Wiring may make more objects and prefabs, which are wired in their turn.
+		for (int i = 0, j = 0; i < scene.made.Count || j < scene.prefabs.Count;)
+			scene.Wire (i < scene.made.Count ? scene.made [i++] : scene.prefabs [j++]);
 		foreach (GameObject go in scene.made)
 			Engine.Add (go);
 		return true;
@@ -128,9 +127,12 @@ public static class Scenes
 					if (type.IsSubclassOf (typeof(MonoBehaviour))) {
 						value = Holder (type).GetComponent (type);
 					} else if (type == typeof(GameObject)) {
+						// A field named after a script of this scene points at its object.
 						string other = null;
 						Type carried = Script (carries.TryGetValue (label, out other) ? other : field.Name);
-						GameObject holder = carried == null || other != null ? null : made.Find (o => o.components.Exists (carried.IsInstanceOfType));
+						GameObject holder = null;
+						if (carried != null && other == null)
+							holder = made.Find (o => o.components.Exists (carried.IsInstanceOfType));
 						if (holder == null) {
 							holder = new GameObject (label);
 							if (carried != null)
