@@ -72,13 +72,11 @@ public class StartScreenTests
 		Assert.Equal (2, PlayerPrefs.GetInt ("ControlType"));
 		Assert.Equal ("[TOUCH]", Play.Text ("TiltTouchTextSpace.text"));
 		Assert.Equal ("70 pts", Play.Text ("FadeOutGetScore.text"));
-		Assert.Equal (1f, Script<TouchSprite> ().GetComponent<SpriteRenderer> ().color.a);
+		Assert.Equal (1f, Play.Script<TouchSprite> ().GetComponent<SpriteRenderer> ().color.a);
 		play.Run ("tap TouchButton", "wait 0.1", "tap TiltButton", "wait 0.1");
 		Assert.Equal (1, PlayerPrefs.GetInt ("ControlType"));
 		Assert.Equal ("[TILT]", Play.Text ("TiltTouchTextFadeOut.text"));
 	}
-
-	static T Script<T> () where T : MonoBehaviour { return Play.Script<T> (); }
 
 	[Fact]
 	public void TheBestsOfTheChosenControlTypeShow ()
@@ -93,7 +91,7 @@ public class StartScreenTests
 	public void TheTrophiesHeldAreLitAndTheRestDimmed ()
 	{
 		new Play ("start", "ControlType", 1, "FadeOutTrophy1", 1, "SpaceTrophy4", 1).Run ("wait 0.5");
-		TrophyHandler trophies = Script<TrophyHandler> ();
+		TrophyHandler trophies = Play.Script<TrophyHandler> ();
 		Assert.Equal (1f, trophies.trophy1sprite.GetComponent<SpriteRenderer> ().color.a);
 		Assert.Equal (0.3f, trophies.trophy2sprite.GetComponent<SpriteRenderer> ().color.a);
 		Assert.Equal (1f, trophies.trophy8sprite.GetComponent<SpriteRenderer> ().color.a);
