@@ -20,7 +20,7 @@ public static class Scenes
 			"StartRightArrow StartSpectrumAnalyzer FaderSprite ScreenShot" },
 		{ "fadeout", "GameEventHandler Fader TouchPad Timer GetTime GetHighTime GetScore GetHighScore Barrier1 Barrier2 " +
 			"Barrier3 Barrier4 NearMiss1 NearMiss2 NearMiss3 NearMiss4 GOLeftCollider GORightCollider " +
-			"MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
+			"MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot FaderSprite" },
 		{ "space", "SpaceEventHandler Fader TouchPad SpaceTimer SpaceGetTime SpaceGetHighTime Barrier1 Barrier2 " +
 			"Barrier3 Barrier4 SpaceFlash1 SpaceFlash2 SpaceFlash3 SpaceFlash4 SpaceFlash5 SpaceFlash6 SpaceFlash7 " +
 			"SpaceFlash8 SpaceFlash9 SpaceFlashBarrier SpaceGOLeftCollider SpaceGORightCollider MenuButtonCollider " +
@@ -30,8 +30,11 @@ public static class Scenes
 			"PlanetNearMiss4 PlanetSpectrumAnalyzer MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot" },
 		{ "tutorial2", "TutorialEventHandler2 TutorialFader2 TutorialBarrier1 TutorialBarrier4 Barrier2 Barrier3 " +
 			"HitBoxCollider HitBoxFlash HitBoxIndicator SkipButton TutorialSpectrumAnalyzer ScreenShake" },
-		{ "tutorial", "TutorialEventHandler TutorialFader TutorialTimer TutorialNearMiss" },
-		{ "video", "VideoEventHandler SpectrumVid" },
+		{ "tutorial", "TutorialEventHandler TutorialFader TutorialTimer TutorialNearMiss Barrier1 Barrier2 Barrier3 " +
+			"Barrier4" },
+		{ "video", "VideoEventHandler Fader TouchPad Timer GetTime GetHighTime GetScore GetHighScore Barrier1 Barrier2 " +
+			"Barrier3 Barrier4 NearMiss1 NearMiss2 NearMiss3 NearMiss4 GOLeftCollider GORightCollider " +
+			"MenuButtonCollider RetryButtonCollider ScreenShake ScreenShot SpectrumVid" },
 	};
 
 	/// <summary>The player's fader in each scene: tagged "Fader" and turned 90° about z.</summary>
@@ -40,6 +43,18 @@ public static class Scenes
 	/// <summary>Prefabs that carry a script of another name: the tutorial's two hit boxes.</summary>
 	static readonly Dictionary<string, string> carries = new Dictionary<string, string> {
 		{ "TutorialEventHandler2.hitBox", "HitBoxCollider" },
+	};
+
+	/// <summary>Text fields that name a label of the scene: its script's text.</summary>
+	static readonly Dictionary<string, string> labels = new Dictionary<string, string> {
+		{ "ResetButton.fadeoutHighScore", "FadeOutGetScore" },
+		{ "ResetButton.fadeoutHighTime", "FadeOutGetTime" },
+		{ "ResetButton.spaceHighTime", "SpaceBars" },
+		{ "ResetButton.planetHighScore", "PlanetScore" },
+		{ "UnlockSpaceWall.bars", "SpaceBars" },
+		{ "UnlockSpaceWall.tiltTouchText", "TiltTouchTextSpace" },
+		{ "UnlockPlanetWall.points", "PlanetScore" },
+		{ "UnlockPlanetWall.tiltTouchText", "TiltTouchTextPlanet" },
 	};
 
 	static readonly Assembly game = typeof(Fader).Assembly;
@@ -114,6 +129,14 @@ public static class Scenes
 			return holder;
 		}
 
+		/// <summary>A text object of the scene, named after its script and field.</summary>
+		TextMesh Text (string label)
+		{
+			GameObject text = new GameObject (label);
+			made.Add (text);
+			return text.GetComponent<TextMesh> ();
+		}
+
 		/// <summary>Points each unset public field of the object's scripts at what the scene holds.</summary>
 		public void Wire (GameObject go)
 		{
@@ -124,11 +147,11 @@ public static class Scenes
 					Type type = field.FieldType;
 					string label = script.GetType ().Name + "." + field.Name;
 					object value = null;
+					string other = null;
 					if (type.IsSubclassOf (typeof(MonoBehaviour))) {
 						value = Holder (type).GetComponent (type);
 					} else if (type == typeof(GameObject)) {
 						// A field named after a script of this scene points at its object.
-						string other = null;
 						Type carried = Script (carries.TryGetValue (label, out other) ? other : field.Name);
 						GameObject holder = null;
 						if (carried != null && other == null)
@@ -142,10 +165,14 @@ public static class Scenes
 						value = holder;
 					} else if (type == typeof(TextMesh) && prefabs.Contains (go)) {
 						value = go.GetComponent<TextMesh> ();
+					} else if (type == typeof(TextMesh) && labels.TryGetValue (label, out other)) {
+						Component owner = Holder (Script (other)).GetComponent (Script (other));
+						FieldInfo text = owner.GetType ().GetField ("text");
+						if (text.GetValue (owner) == null)
+							text.SetValue (owner, Text (other + ".text"));
+						value = text.GetValue (owner);
 					} else if (type == typeof(TextMesh)) {
-						GameObject text = new GameObject (label);
-						made.Add (text);
-						value = text.GetComponent<TextMesh> ();
+						value = Text (label);
 					} else if (type == typeof(Camera)) {
 						value = made [0].GetComponent<Camera> ();
 					} else if (type == typeof(Material) || type == typeof(AudioClip) || type == typeof(Sprite)) {

@@ -64,7 +64,7 @@ public class StartScreenTests
 	[Fact]
 	public void TheControlButtonsSwitchTheTypeAndTheLabelsAndBestsFollow ()
 	{
-		Play play = Start ("ControlType", 1, "HighScore", 50, "TouchHighScore", 70);
+		Play play = Start ("ControlType", 1, "HighScore", 50, "TouchHighScore", 70, "SpaceUnlocked", 1);
 		Assert.Equal ("50 pts", Play.Text ("FadeOutGetScore.text"));
 		play.Run ("tap TiltButton", "wait 0.1");
 		Assert.Equal (1, PlayerPrefs.GetInt ("ControlType"));
@@ -116,8 +116,8 @@ public class StartScreenTests
 		Assert.Equal (0, PlayerPrefs.GetInt ("HighScore"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("SpaceUnlocked"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("PlanetTrophy2"));
-		Assert.Equal ("0 pts", Play.Text ("ResetButton.fadeoutHighScore"));
-		Assert.Equal ("0 bars", Play.Text ("ResetButton.fadeoutHighTime"));
+		Assert.Equal ("0 pts", Play.Text ("FadeOutGetScore.text"));
+		Assert.Equal ("0 bars", Play.Text ("FadeOutGetTime.text"));
 		PlayerPrefs.SetInt ("HighScore", 60);
 		play.Run ("tap ResetButton", "wait 1");
 		Assert.Equal (60, PlayerPrefs.GetInt ("HighScore"));

@@ -21,6 +21,17 @@ public class VideoScreenshotSpectrumTests
 	}
 
 	[Fact]
+	public void TheVideoRoundsBarriersSlideInAndTiltSteersItsFader ()
+	{
+		Play play = new Play ("video", "ControlType", 1);
+		play.Run ("wait 0.1");
+		Assert.Equal (8f, Play.Script<Barrier1> ().transform.position.y);
+		play.Run ("wait 10", "tilt 0.5", "wait 1");
+		Assert.Equal (0f, Play.Script<Barrier1> ().transform.position.y);
+		Assert.Equal (7.25f, Play.X ("Fader"));
+	}
+
+	[Fact]
 	public void F2SavesNumberedScreenshots ()
 	{
 		string before = Environment.CurrentDirectory;
