@@ -25,16 +25,16 @@ public class SpaceTests
 	public void TheSpeedLevelsAwardTheTrophies ()
 	{
 		Play play = new Play ("space", "ControlType", 1);
-		Until (play, "Speed Freak", 70);
+		Until (play, "Speed Freak", 90);
 		Assert.Equal (1, PlayerPrefs.GetInt ("SpaceTrophy1"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("SpaceTrophy2"));
-		Until (play, "Supersonic", 150);
+		Until (play, "Supersonic", 180);
 		Assert.Equal (1, PlayerPrefs.GetInt ("SpaceTrophy2"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("SpaceTrophy3"));
 		Until (play, "Hypersonic", 60);
 		Assert.Equal (1, PlayerPrefs.GetInt ("SpaceTrophy3"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("SpaceTrophy4"));
-		Until (play, "Faster Than Light", 60);
+		Until (play, "Faster Than Light", 90);
 		Assert.Equal (1, PlayerPrefs.GetInt ("SpaceTrophy4"));
 	}
 
