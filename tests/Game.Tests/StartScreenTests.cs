@@ -81,7 +81,8 @@ public class StartScreenTests
 	[Fact]
 	public void TheBestsOfTheChosenControlTypeShow ()
 	{
-		new Play ("start", "ControlType", 2, "TouchHighScore", 70, "PlanetTouchHighScore", 900).Run ("wait 0.5");
+		new Play ("start", "ControlType", 2, "TouchHighScore", 70, "PlanetTouchHighScore", 900, "SpaceUnlocked", 1,
+			"PlanetUnlocked", 1).Run ("wait 0.5");
 		Assert.Equal ("70 pts", Play.Text ("FadeOutGetScore.text"));
 		Assert.Equal ("900 points", Play.Text ("PlanetScore.text"));
 		Assert.Equal ("0 bars", Play.Text ("SpaceBars.text"));
