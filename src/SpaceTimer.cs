@@ -243,6 +243,7 @@ public class SpaceTimer : MonoBehaviour
             if (!(this.timerEnd <= tiltHighTime))
             {
                 PlayerPrefs.SetFloat("SpaceTiltHighTime", this.timerEnd);
+                SpaceGetHighTime.setNewPrefs = true;
                 this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", this.timerEnd), " bars");
                 this.StartCoroutine(this.NewBest());
             }
@@ -253,6 +254,7 @@ public class SpaceTimer : MonoBehaviour
             if (!(this.timerEnd <= touchHighTime))
             {
                 PlayerPrefs.SetFloat("SpaceTouchHighTime", this.timerEnd);
+                SpaceGetHighTime.setNewPrefs = true;
                 this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", this.timerEnd), " bars");
                 this.StartCoroutine(this.NewBest());
             }

@@ -43,8 +43,8 @@ public class SkipButton : MonoBehaviour
 	public virtual IEnumerator LerpDelay ()
 	{
 		pressActive = true;
-		// Shown for 6 s, then slides back; pressActive stays true, so a tap still skips after it
-		// hides.
+		// Shown for 6 s, then slides back; pressActive stays true, so a press on it still skips
+		// wherever it can be reached.
 		yield return new WaitForSeconds(6);
 		buttonActive = false;
 	}
@@ -76,8 +76,12 @@ public class SkipButton : MonoBehaviour
 			}
 		}
 		
-		// Any tap anywhere on screen counts; clearing pressActive makes it fire only once.
-		if (Input.GetMouseButtonDown(0) && pressActive == true)
+	}
+	
+	// A press on the button itself counts; clearing pressActive makes it fire only once.
+	public virtual void OnMouseDown ()
+	{
+		if (pressActive == true)
 		{
 			pressActive = false;
 			StartCoroutine(SkipTriggered());

@@ -56,6 +56,7 @@ public class SpaceTests
 		Assert.Equal (bars + " bars", Play.Text ("SpaceGetTime"));
 		Assert.Equal (bars, PlayerPrefs.GetFloat ("SpaceTouchHighTime"));
 		Assert.Equal ("Best: " + bars + " bars", Play.Text ("SpaceTimer.bestTime"));
+		Assert.Equal (bars + " bars", Play.Text ("SpaceGetHighTime"));
 		Assert.Equal (50f, PlayerPrefs.GetFloat ("SpaceTiltHighTime"));
 		Assert.NotNull (Engine.Find ("SpaceTimer.newBest(Clone)"));
 		Assert.Equal ("Speed Freak!", Play.Text ("SpaceEventHandler.nextLabel"));

@@ -36,13 +36,14 @@ public class TutorialTests
 		play.Run ("touch 1280 360", "wait 0.5");
 		Assert.True (TutorialFader2.touchActive);
 		Assert.True (Play.X ("TutorialFader2") > 3);
+		Assert.DoesNotContain ("loaded", play.Run ("wait 3"));
 	}
 
 	[Fact]
 	public void SkipLoadsTheRound ()
 	{
 		Play play = new Play ("tutorial2", "ControlType", 1);
-		play.Run ("wait 1", "touch 100 100");
+		play.Run ("wait 1", "tap SkipButton");
 		Assert.DoesNotContain ("loaded", play.Run ("wait 0.5"));
 		Assert.Contains ("loaded fadeout", play.Run ("wait 0.6"));
 	}
