@@ -64,10 +64,12 @@ public class AwesomeFade : MonoBehaviour
 				
 				renderer.material.color = newColor2;
 				
-				if(renderer.material.color.a <= 1)
+				if(renderer.material.color.a <= 0)
 				{
 					Awesome.lerpType = 2;
 					Destroy(this.gameObject, 1f);
+					// As in case 1, this branch fires once.
+					alphaLerp = 0;
 				}
 				
 			break;

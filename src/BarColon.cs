@@ -33,7 +33,7 @@ public class BarColon : MonoBehaviour
 	public virtual void Update()
 	{
 		// Alpha falls by one per second from 1 and is pinned at 0.5 after about half a second.
-		// fade is never reset, so a later trigger goes straight to the pin.
+		// fade is then reset, so a later trigger fades again.
 		if(alphaIsTriggered)
 		{
 			fade -= Time.deltaTime;
@@ -48,6 +48,7 @@ public class BarColon : MonoBehaviour
 				newColor2.a = 0.5f;
 				((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = newColor2;
 				
+				fade = 1f;
 				alphaIsTriggered = false;
 			}
 		}

@@ -67,7 +67,7 @@ public class BarCounts : MonoBehaviour
 		}
 		
 		// Alpha falls by one per second from 1 and is pinned at 0.5 after about half a second.
-		// fade is never reset, so a later trigger goes straight to the pin.
+		// fade is then reset, so a later trigger fades again.
 		if(alphaIsTriggered)
 		{
 			fade -= Time.deltaTime;
@@ -82,6 +82,7 @@ public class BarCounts : MonoBehaviour
 				newColor2.a = 0.5f;
 				((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = newColor2;
 				
+				fade = 1f;
 				alphaIsTriggered = false;
 			}
 		}

@@ -73,6 +73,7 @@ public class BarHundreds : MonoBehaviour
 				newColor2.a = 0.7f;
 				((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = newColor2;
 				
+				fade = 1f;
 				alphaIsTriggered = false;
 			}
 		}

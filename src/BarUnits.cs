@@ -71,6 +71,8 @@ public class BarUnits : MonoBehaviour {
 			//just when its about done fading it then happily turns completely off, keeping the colour remaining
 			if(fade<=0.5f){
 				((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = new Color(((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.r,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.g,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.b, 0.5f );
+				//ready to fade again on the next trigger
+				fade=1;
 				// The flag is shared, so the first instance to reach 0.5 ends the flash on every
 				// display.
 				alphaIsTriggered=false;

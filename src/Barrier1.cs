@@ -371,8 +371,8 @@ public class Barrier1 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Runs every physics step while overlapping. stayOff is only set by OnTriggerEnter, so once an
-	/// enter has ended the round this path stays silent.
+	/// Runs every physics step while overlapping. Either handler sets stayOff and enterOff, so once
+	/// a contact has ended the round neither path fires again.
 	/// </summary>
 	public virtual   void  OnTriggerStay ( Collider  other  ){
 		//his is when I used the trigger in two player mode
@@ -403,6 +403,10 @@ public class Barrier1 : MonoBehaviour {
 			
 			//so it gets the overlay right...
 			TutorialEventHandler2.passType=1;
+			
+			//to accert one time only
+			stayOff=true;
+			enterOff=true;
 		}
 	}
 	

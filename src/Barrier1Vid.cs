@@ -172,11 +172,11 @@ public class Barrier1Vid : MonoBehaviour {
 		
 		//processing one pulse function for rectange video for concert.
 		if(pulseOne == true){
-		// Writes z 0.5 every frame, so an active state arriving mid-pulse loses its 0.75 depth.
-		transform.localScale = new Vector3(0.25f, height, 0.5f);
+		// Keeps the depth that the state set, so an active state arriving mid-pulse keeps 0.75.
+		transform.localScale = new Vector3(0.25f, height, transform.localScale.z);
 		height = height-0.2f;
 			if(height < 2.0f) {
-			transform.localScale = new Vector3(0.25f, 2.0f, 0.5f);
+			transform.localScale = new Vector3(0.25f, 2.0f, transform.localScale.z);
 			pulseOne = false;
 			}
 		}

@@ -72,6 +72,9 @@ public class Barrier3 : MonoBehaviour {
 	
 	private bool constantAlphaOff ;
 	
+	//so a contact ends the round once
+	private bool stayOff ;
+	
 	private Vector3 firstPos;
 	private Vector3 secondPos;
 	//the colours of the barriers
@@ -286,15 +289,15 @@ public class Barrier3 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// With no one-shot flag, each physics step of overlap while active spawns another flash and
-	/// end barrier and sets gameOverOn again. Only "Fader"-tagged colliders count.
+	/// The first physics step of overlap while active spawns the flash and end barrier and sets
+	/// gameOverOn; stayOff keeps the next steps from repeating it. Only "Fader"-tagged colliders count.
 	/// </summary>
 	public virtual   void  OnTriggerStay ( Collider  other  ){
 		//this are only 2 player mode, since it is a trigger the barrier doesnt use on trigger enter, but on trigger stay instead
 		
 		//when hit by player it will say game's over and then fade
 		//checks if its active
-		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )
+		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )if(stayOff == false)
 		{
 			//different scale of the crash-s
 			int switchexpr_3 = (int) (materialNumber);
@@ -315,6 +318,9 @@ public class Barrier3 : MonoBehaviour {
 			// The tutorial's passType is not set on this path.
 			SpaceEventHandler.gameOverOn =true;
 			PlanetEventHandler.gameOverOn =true;
+			
+			//to accert one time only
+			stayOff=true;
 		}
 	}
 	

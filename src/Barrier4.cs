@@ -298,8 +298,7 @@ public class Barrier4 : MonoBehaviour {
     }
     /// <summary>
     /// Covers a barrier that turns active while the Fader is already inside, since OnTriggerEnter
-    /// does not fire again then. This handler sets no flag itself, so it repeats every physics step
-    /// of the overlap until stayOff becomes true.
+    /// does not fire again then. It sets the same flags as OnTriggerEnter, so it fires once.
     /// </summary>
     public void OnTriggerStay(Collider other) {
         if (other.tag == "Fader") {
@@ -323,6 +322,8 @@ public class Barrier4 : MonoBehaviour {
                     SpaceEventHandler.gameOverOn = true;
                     PlanetEventHandler.gameOverOn = true;
                     TutorialEventHandler2.passType = 1;
+                    stayOff = true;
+                    enterOff = true;
                 }
             }
         }

@@ -10,13 +10,14 @@ public class EdgeRight : MonoBehaviour {
         alphaType = 0;
     }
     public void Update() {
-        // Case 1 darkens RGB by 1 per second and case 2 brightens it by 10 per second. Each stops
-        // only on equality with opaque black or white, so alpha must also be 1 for the stop to
-        // happen. Case 3 keeps easing toward lightBlue and never resets itself.
+        // Case 1 darkens RGB by 1 per second, down to 0, and case 2 brightens it by 10 per second.
+        // Each stops only on equality with opaque black or white, so alpha must also be 1 for the
+        // stop to happen. Case 3 keeps easing toward lightBlue and never resets itself.
         switch (colorLerpType) {
             case 1:
                 float deltaTimeX = Time.deltaTime;
-                renderer.material.color = renderer.material.color - new Color(deltaTimeX, deltaTimeX, deltaTimeX, 0);
+                Color darker = renderer.material.color - new Color(deltaTimeX, deltaTimeX, deltaTimeX, 0);
+                renderer.material.color = new Color(Mathf.Clamp(darker.r, 0, 1), Mathf.Clamp(darker.g, 0, 1), Mathf.Clamp(darker.b, 0, 1), darker.a);
                 if (renderer.material.color == new Color(0, 0, 0, 1)) colorLerpType = 0;
                 break;
             case 2:

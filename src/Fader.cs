@@ -205,8 +205,9 @@ public class Fader : MonoBehaviour
 			
 		case 1:
 			float ColorLerpSpeed = Time.deltaTime;
-			// Darkens 1 per second per channel; alpha is untouched.
-			renderer.material.color = renderer.material.color - new Color (ColorLerpSpeed, ColorLerpSpeed, ColorLerpSpeed, 0);
+			// Darkens 1 per second per channel, down to 0; alpha is untouched.
+			Color darker = renderer.material.color - new Color (ColorLerpSpeed, ColorLerpSpeed, ColorLerpSpeed, 0);
+			renderer.material.color = new Color (Mathf.Clamp (darker.r, 0, 1), Mathf.Clamp (darker.g, 0, 1), Mathf.Clamp (darker.b, 0, 1), darker.a);
 			if (renderer.material.color == new Color (0, 0, 0, 1)) {
 				colorLerpType = 0;
 			}

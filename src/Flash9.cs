@@ -23,10 +23,13 @@ public class Flash9 : MonoBehaviour
 	
 	public virtual void Update ()
 	{
+		// Each swap gives the renderer a new copy of the material, so it swaps only on a change.
+		bool swap = materialNumber != GameEventHandler.globalMaterialNumber;
 		materialNumber = GameEventHandler.globalMaterialNumber;
 		// Read before the swap and written after, so the fade carries onto the new material.
 		var color = renderer.material.color;
 		
+		if (swap)
 		switch (materialNumber) {
 			
 		case 1:

@@ -742,6 +742,7 @@ public class GameEventHandler : MonoBehaviour
             {
                 ScreenShake.shake = .2f;
                 Instantiate(levelUp3, transform.position, Quaternion.identity);
+                audio.PlayOneShot(levelUpSound);
                 MultiColor.colorSwitch = 2;
                 MultiColor.colorHold = true;
                 MultiColor.scaleUp = true;
@@ -2010,10 +2011,10 @@ public class GameEventHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// This runs only when the track is finished. If trophy 4 is held without trophy 3, trophy 3 is
-    /// given with no score needed. If trophy 3 is held without trophy 4, trophy 4 needs at least
-    /// 12,500 points. With neither held, 12,500 points gives both, 4 s apart, and a lower score
-    /// gives nothing. GetInt returns 0 for a missing key, so an unset trophy counts as not earned.
+    /// This runs only when the track is finished. Without trophy 3, trophy 3 is given when trophy 4
+    /// is held or the score is under 12,500. If trophy 3 is held without trophy 4, trophy 4 needs at
+    /// least 12,500 points. With neither held, 12,500 points gives both, 4 s apart. GetInt returns 0
+    /// for a missing key, so an unset trophy counts as not earned.
     /// </summary>
     public virtual IEnumerator TrophyEndCheck()
     {
@@ -2021,7 +2022,7 @@ public class GameEventHandler : MonoBehaviour
         int trophy4 = PlayerPrefs.GetInt("FadeOutTrophy4");
         if (trophy3 == 0)
         {
-            if (trophy4 == 1)
+            if (trophy4 == 1 || score < 12500)
             {
                 Instantiate(trophy3Unlock, transform.position, Quaternion.identity);
                 PlayerPrefs.SetInt("FadeOutTrophy3", 1);

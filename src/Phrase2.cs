@@ -50,6 +50,9 @@ public class Phrase2 : MonoBehaviour
 
     public void LerpCallActivate()
     {
+        // A repeat run starts again from the entry side.
+        transform.position = firstPos;
+        lerp2IsTriggered = false;
         lerp1IsTriggered = true;
         StartCoroutine(ThirdPosDelay());
     }

@@ -90,6 +90,8 @@ public class ResetButton : MonoBehaviour
 			// These labels are rewritten directly to match the zeroed values.
 			fadeoutHighScore.text = "0 pts";
 			fadeoutHighTime.text = "0 bars";
+			spaceHighTime.text = "0 bars";
+			planetHighScore.text = "0 points";
 			
 			// Ask the trophy display to re-read the cleared trophy keys.
 			TrophyHandler.checkTrophies = true;

@@ -62,6 +62,7 @@ public class SpectrumTop : MonoBehaviour
     }
     public void Lerp2CallActivate()
     {
+        lerpIsTriggered = false;
         lerp2IsTriggered = true;
     }
 }

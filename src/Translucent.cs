@@ -24,6 +24,7 @@ public class Translucent : MonoBehaviour {
 			this.renderer.material.color = renderColor;
 			if (renderColor.a <= 0.2f) {
 				renderColor.a = 0.2f;
+				this.renderer.material.color = renderColor;
 				alphaLerpType = 0;
 			}
 			break;
@@ -33,6 +34,7 @@ public class Translucent : MonoBehaviour {
 			this.renderer.material.color = renderColor;
 			if (renderColor.a >= 0.5f) {
 				renderColor.a = 0.5f;
+				this.renderer.material.color = renderColor;
 				alphaLerpType = 0;
 			}
 			break;

@@ -718,6 +718,7 @@ public class VideoEventHandler : MonoBehaviour
 		{
 			ScreenShake.shake = 0.2f;
 			Instantiate(levelUp3, transform.position, Quaternion.identity);
+			audio.PlayOneShot(levelUpSound);
 			MultiColor.colorSwitch = 2;
 			MultiColor.colorHold = true;
 			MultiColor.scaleUp = true;
@@ -2143,10 +2144,10 @@ public class VideoEventHandler : MonoBehaviour
 		trophy4 = PlayerPrefs.GetInt("FadeOutTrophy4");
 		
 		// PlayerPrefs.GetInt returns 0 for a missing key, so a first run counts both trophies as
-		// unearned. Trophy 3 alone is awarded when trophy 4 is held. Trophy 4 alone needs trophy 3
-		// held and 12,500+ points. Both are awarded, 4 s apart, when neither is held and the score
-		// is 12,500+. Any other state awards nothing.
-		if ((trophy3 == 0) && (trophy4 == 1))
+		// unearned. Trophy 3 alone is awarded when trophy 4 is held or the score is under 12,500.
+		// Trophy 4 alone needs trophy 3 held and 12,500+ points. Both are awarded, 4 s apart, when
+		// neither is held and the score is 12,500+.
+		if ((trophy3 == 0) && (trophy4 == 1 || score < 12500))
 		{
 			Instantiate(trophy3Unlock, transform.position, Quaternion.identity);
 			PlayerPrefs.SetInt("FadeOutTrophy3", 1);

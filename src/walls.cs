@@ -60,6 +60,8 @@ public class Walls : MonoBehaviour
 		
 
 		mode = 0;
+		// Ready for the first tilt once ModeDelay sets mode 1.
+		notTriggered = true;
 		SpectrumBlockStart.colorLerpType = 2;
 		// Both modes start locked; UnlockSpaceWall clears spaceLocked once its check finds the
 		// unlock.

@@ -57,4 +57,23 @@ public class BarrierTests
 		play.Run ("wait 3");
 		Assert.Equal (-7.875f, Play.X ("Barrier1"), 3);
 	}
+
+	[Fact]
+	public void AFaderAlreadyInsideAnActiveBarrierCrashesItOnce ()
+	{
+		Play play = new Play ("fadeout", "ControlType", 1);
+		play.Run ("wait 4.5");
+		GameEventHandler handler = Play.Script<GameEventHandler> ();
+		handler.timerLocked = true;
+		handler.Bar1Trig (false, 3, 1, 6, 1);
+		handler.Bar2Trig (false, 3, 1, 6, 1);
+		handler.Bar3Trig (false, 3, 1, 6, 1);
+		handler.Bar4Trig (false, 3, 1, 6, 1);
+		play.Run ("wait 0.1");
+		for (int step = 0; step < 3; step++)
+			play.Run ("stay Barrier1", "stay Barrier2", "stay Barrier3", "stay Barrier4", "wait 0.02");
+		Assert.False (GameEventHandler.gameActive);
+		for (int i = 1; i <= 4; i++)
+			Assert.Single (Engine.objects, go => go.name.StartsWith ("Barrier" + i + ".endBarrier"));
+	}
 }

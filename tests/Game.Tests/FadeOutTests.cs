@@ -114,7 +114,7 @@ public class FadeOutTests
 	[Fact]
 	public void SurvivingAwardsTheTrophiesAndUnlocksThenTheTrackEnds ()
 	{
-		Play play = new Play ("fadeout", "ControlType", 1, "FadeOutTrophy4", 1);
+		Play play = new Play ("fadeout", "ControlType", 1);
 		play.Run ("wait 62");
 		Assert.Equal (0, PlayerPrefs.GetInt ("SpaceUnlocked"));
 		play.Run ("wait 3");
@@ -126,7 +126,37 @@ public class FadeOutTests
 		Assert.True (GameEventHandler.gameActive);
 		play.Run ("wait 70");
 		Assert.False (GameEventHandler.gameActive);
+		// A first finish under 12,500 points earns trophy 3 alone.
 		Assert.Equal (1, PlayerPrefs.GetInt ("FadeOutTrophy3"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("FadeOutTrophy4"));
+		Assert.Equal ("Beat with 12,500pts", Play.Text ("GameEventHandler.nextLabel"));
+	}
+
+	[Fact]
+	public void AtTheDoorsTheEdgesDarkenToBlackAndStopAtAnyFrameRate ()
+	{
+		// 15 ms frames: the darkening steps past zero instead of landing on it.
+		Time.deltaTime = 0.015f;
+		try {
+			Play play = new Play ("fadeout", "ControlType", 1);
+			play.Run ("wait 65");
+			Assert.Equal (0, EdgeLeft.colorLerpType);
+			Assert.Equal (0, EdgeRight.colorLerpType);
+			Assert.Equal (new Color (0, 0, 0, 1), Play.Script<EdgeLeft> ().renderer.material.color);
+		} finally {
+			Time.deltaTime = 1 / 60f;
+		}
+	}
+
+	[Fact]
+	public void AFlashKeepsItsOneMaterialCopyAcrossFrames ()
+	{
+		Play play = new Play ("fadeout", "ControlType", 1);
+		play.Run ("wait 0.5");
+		Material material = Play.Script<Flash3> ().renderer.material;
+		play.Run ("wait 0.5");
+		Assert.Same (material, Play.Script<Flash3> ().renderer.material);
+		Assert.Equal ("Flash3.material1", material.name);
 	}
 
 	[Fact]

@@ -37,6 +37,13 @@ public class StartScreenTests
 		play.Run ("tap DownButton", "wait 0.3", "tap LeftButton", "wait 0.3", "tap LeftButton", "wait 0.3", "tap LeftButton", "wait 0.3", "tap UpButton", "wait 1");
 		Assert.Equal (5, Walls.mode);
 		Assert.Equal (-11f, Engine.Find ("Walls").transform.position.y, 2);
+
+		// Tilting steps the panels too, one step a quarter second.
+		play = Start ("ControlType", 1);
+		play.Run ("tilt 0.5", "wait 0.1");
+		Assert.Equal (2, Walls.mode);
+		play.Run ("tilt -0.5", "wait 0.4");
+		Assert.Equal (1, Walls.mode);
 	}
 
 	[Fact]

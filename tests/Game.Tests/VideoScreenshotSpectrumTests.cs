@@ -18,6 +18,12 @@ public class VideoScreenshotSpectrumTests
 		play = new Play ("video", "ControlType", 1);
 		play.Run ("wait 1", "key Escape", "wait 0.1");
 		Assert.False (VideoEventHandler.gameActive);
+		// Finishing the track under 12,500 points earns trophy 3 alone.
+		VideoEventHandler handler = Play.Script<VideoEventHandler> ();
+		handler.StartCoroutine (handler.TrophyEndCheck ());
+		play.Run ("wait 5");
+		Assert.Equal (1, PlayerPrefs.GetInt ("FadeOutTrophy3"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("FadeOutTrophy4"));
 	}
 
 	[Fact]
