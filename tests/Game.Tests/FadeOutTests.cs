@@ -13,7 +13,11 @@ public class FadeOutTests
 		play.Run ("wait 4.2");
 		Assert.Equal (0, BarUnits.number);
 		Assert.Equal ("0 points", Play.Text ("GameEventHandler.scoreText"));
+		// A flash keeps one copy of its material from frame to frame.
+		Material flash = Play.Script<Flash3> ().renderer.material;
 		play.Run ("wait 3.3");
+		Assert.Same (flash, Play.Script<Flash3> ().renderer.material);
+		Assert.Equal ("Flash3.material1", flash.name);
 		Assert.Equal ("survived +20", Play.Text ("GameEventHandler.tempScoreText(Clone)"));
 		Assert.Equal ("20 points", Play.Text ("GameEventHandler.scoreText"));
 		Assert.Equal (20, PlayerPrefs.GetInt ("Score"));
@@ -146,17 +150,6 @@ public class FadeOutTests
 		} finally {
 			Time.deltaTime = 1 / 60f;
 		}
-	}
-
-	[Fact]
-	public void AFlashKeepsItsOneMaterialCopyAcrossFrames ()
-	{
-		Play play = new Play ("fadeout", "ControlType", 1);
-		play.Run ("wait 0.5");
-		Material material = Play.Script<Flash3> ().renderer.material;
-		play.Run ("wait 0.5");
-		Assert.Same (material, Play.Script<Flash3> ().renderer.material);
-		Assert.Equal ("Flash3.material1", material.name);
 	}
 
 	[Fact]
