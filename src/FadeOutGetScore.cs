@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,12 +10,12 @@ public class FadeOutGetScore : MonoBehaviour
     private int controlSwitch;
     private int score;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         FadeOutGetScore.checkMode = true;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         // One-shot refresh: Start queues it, and setting checkMode again elsewhere repeats it.
         if (FadeOutGetScore.checkMode)
@@ -30,19 +29,18 @@ public class FadeOutGetScore : MonoBehaviour
     /// A missing key reads as 0. A ControlType other than 1 or 2 keeps the previous score, which
     /// starts at 0. Output looks like "120 pts".
     /// </summary>
-    new public virtual void CheckMode()
+    public virtual void CheckMode()
     {
         this.controlSwitch = PlayerPrefs.GetInt("ControlType");
-        int controlType = this.controlSwitch;
-        if (controlType == 1)
+        if (this.controlSwitch == 1)
         {
             this.score = PlayerPrefs.GetInt("HighScore");
         }
-        else if (controlType == 2)
+        else if (this.controlSwitch == 2)
         {
             this.score = PlayerPrefs.GetInt("TouchHighScore");
         }
 
-        this.text.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, this.score), " pts");
+        this.text.text = string.Empty + this.score + " pts";
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Bar timer in which one bar is 2 s of play. It shows hundreds, tens, units and a tenths digit,
@@ -50,7 +49,7 @@ public class SpaceTimer : MonoBehaviour
     private float counts;
     public TextMesh lastTime;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         // These calls zero the digit accumulators and the shared Bar numbers before the first
         // frame.
@@ -73,7 +72,7 @@ public class SpaceTimer : MonoBehaviour
         SpaceTimer.alphaOff = false;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         // Counting stops as soon as prefsLocked is set, even if updateTimer stays true.
         if (SpaceTimer.updateTimer && !SpaceTimer.prefsLocked)
@@ -85,7 +84,7 @@ public class SpaceTimer : MonoBehaviour
             this.timerCounts = ((int)(UnityEngine.Mathf.Floor(this.timerCountsDelta * 10) / 2));
             BarCounts.number = this.timerCounts;
             this.counts = UnityEngine.Mathf.Floor(this.timerCountsDelta * 10) / 20;
-            if (!(this.timerCounts < 10f))
+            if (this.timerCounts >= 10f)
             {
                 this.ClickCounts();
             }
@@ -95,7 +94,7 @@ public class SpaceTimer : MonoBehaviour
             this.timerUnitsDelta += UnityEngine.Time.deltaTime;
             this.timerUnits = ((int)(UnityEngine.Mathf.Floor(this.timerUnitsDelta) / 2));
             BarUnits.number = this.timerUnits;
-            if (!(this.timerUnits < 10f))
+            if (this.timerUnits >= 10f)
             {
                 this.ClickUnits();
             }
@@ -104,7 +103,7 @@ public class SpaceTimer : MonoBehaviour
             this.timerTensDelta += UnityEngine.Time.deltaTime;
             this.timerTens = ((int)(UnityEngine.Mathf.Floor(this.timerTensDelta / 10) / 2));
             BarTens.number = this.timerTens;
-            if (!(this.timerTens < 10f))
+            if (this.timerTens >= 10f)
             {
                 this.ClickTens();
             }
@@ -113,18 +112,18 @@ public class SpaceTimer : MonoBehaviour
             this.timerHundredsDelta += UnityEngine.Time.deltaTime;
             this.timerHundreds = ((int)(UnityEngine.Mathf.Floor(this.timerHundredsDelta / 100) / 2));
             BarHundreds.number = this.timerHundreds;
-            if (!(this.timerHundreds < 10f))
+            if (this.timerHundreds >= 10f)
             {
                 this.ClickHundreds();
             }
 
             // From 100 bars (200 s) on, the timer eases toward thirdPos unless the exit slide has
             // already set retryOn.
-            if (!(this.timerHundreds < 1f))
+            if (this.timerHundreds >= 1f)
             {
                 if (!this.retryOn)
                 {
-                    this.transform.position = (Vector3)Vector4.Lerp(this.transform.position, this.thirdPos, UnityEngine.Time.deltaTime * 8);
+                    this.transform.position = Vector4.Lerp(this.transform.position, this.thirdPos, UnityEngine.Time.deltaTime * 8);
                     if (this.transform.position == (Vector3)this.thirdPos) SpaceTimer.lerpType = 0;
                 }
             }
@@ -140,8 +139,8 @@ public class SpaceTimer : MonoBehaviour
             this.timerEnd = hundreds + tens + units + this.counts;
             // The time is stored under this key whatever the control type.
             PlayerPrefs.SetFloat("SpaceTiltEndTime", this.timerEnd);
-            // Boo's op_Addition concatenates the parts, giving for example "Last: 34.65 bars".
-            this.lastTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Last: ", this.timerEnd), " bars");
+            // This gives, for example, "Last: 34.65 bars".
+            this.lastTime.text = "Last: " + this.timerEnd + " bars";
             this.CheckTime();
             this.timerChecked = true;
         }
@@ -169,15 +168,14 @@ public class SpaceTimer : MonoBehaviour
 
         // Lerp covers a fraction of the remaining distance each frame, so arrival depends on
         // Vector3 == treating positions within about 1e-5 as equal.
-        int type = SpaceTimer.lerpType;
-        if (type == 1)
+        if (SpaceTimer.lerpType == 1)
         {
-            this.transform.position = (Vector3)Vector4.Lerp(this.transform.position, this.secondPos, UnityEngine.Time.deltaTime * 8);
+            this.transform.position = Vector4.Lerp(this.transform.position, this.secondPos, UnityEngine.Time.deltaTime * 8);
             if (this.transform.position == (Vector3)this.secondPos) SpaceTimer.lerpType = 0;
         }
-        else if (type == 2)
+        else if (SpaceTimer.lerpType == 2)
         {
-            this.transform.position = (Vector3)Vector4.Lerp(this.transform.position, this.fourthPos, UnityEngine.Time.deltaTime * 20);
+            this.transform.position = Vector4.Lerp(this.transform.position, this.fourthPos, UnityEngine.Time.deltaTime * 20);
             // retryOn stops the 100-bar shift from pulling the timer back.
             this.retryOn = true;
             if (this.transform.position == (Vector3)this.fourthPos) SpaceTimer.lerpType = 0;
@@ -187,28 +185,28 @@ public class SpaceTimer : MonoBehaviour
     /// <summary>
     /// Each Click method zeroes one digit's accumulator, its value and its shared display number.
     /// </summary>
-    new public virtual void ClickHundreds()
+    public virtual void ClickHundreds()
     {
         this.timerHundredsDelta = 0;
         BarHundreds.number = 0;
         this.timerHundreds = 0;
     }
 
-    new public virtual void ClickTens()
+    public virtual void ClickTens()
     {
         this.timerTensDelta = 0;
         BarTens.number = 0;
         this.timerTens = 0;
     }
 
-    new public virtual void ClickUnits()
+    public virtual void ClickUnits()
     {
         this.timerUnitsDelta = 0;
         BarUnits.number = 0;
         this.timerUnits = 0;
     }
 
-    new public virtual void ClickCounts()
+    public virtual void ClickCounts()
     {
         this.timerCountsDelta = 0;
         BarCounts.number = 0;
@@ -219,7 +217,7 @@ public class SpaceTimer : MonoBehaviour
     /// The slide-in starts 4 s after Start and counting starts 0.25 s later, so the timer moves in
     /// while still showing zero.
     /// </summary>
-    new public virtual IEnumerator timerDelay()
+    public virtual IEnumerator timerDelay()
     {
         yield return new WaitForSeconds(4);
         SpaceTimer.lerpType = 1;
@@ -232,30 +230,30 @@ public class SpaceTimer : MonoBehaviour
     /// greater time, so a tie is not a new best. A missing key reads as 0, so any positive first
     /// run becomes the best. Other ControlType values leave bestTime untouched.
     /// </summary>
-    new public virtual void CheckTime()
+    public virtual void CheckTime()
     {
         float tiltHighTime = PlayerPrefs.GetFloat("SpaceTiltHighTime");
         float touchHighTime = PlayerPrefs.GetFloat("SpaceTouchHighTime");
         int controlType = PlayerPrefs.GetInt("ControlType");
         if (controlType == 1)
         {
-            this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", tiltHighTime), " bars");
-            if (!(this.timerEnd <= tiltHighTime))
+            this.bestTime.text = "Best: " + tiltHighTime + " bars";
+            if (this.timerEnd > tiltHighTime)
             {
                 PlayerPrefs.SetFloat("SpaceTiltHighTime", this.timerEnd);
                 SpaceGetHighTime.setNewPrefs = true;
-                this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", this.timerEnd), " bars");
+                this.bestTime.text = "Best: " + this.timerEnd + " bars";
                 this.StartCoroutine(this.NewBest());
             }
         }
         else if (controlType == 2)
         {
-            this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", touchHighTime), " bars");
-            if (!(this.timerEnd <= touchHighTime))
+            this.bestTime.text = "Best: " + touchHighTime + " bars";
+            if (this.timerEnd > touchHighTime)
             {
                 PlayerPrefs.SetFloat("SpaceTouchHighTime", this.timerEnd);
                 SpaceGetHighTime.setNewPrefs = true;
-                this.bestTime.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Best: ", this.timerEnd), " bars");
+                this.bestTime.text = "Best: " + this.timerEnd + " bars";
                 this.StartCoroutine(this.NewBest());
             }
         }
@@ -265,7 +263,7 @@ public class SpaceTimer : MonoBehaviour
     /// Two seconds after a new best, this spawns newBest at the timer's position and starts a 0.5
     /// shake.
     /// </summary>
-    new public virtual IEnumerator NewBest()
+    public virtual IEnumerator NewBest()
     {
         yield return new WaitForSeconds(2);
         Instantiate(this.newBest, this.transform.position, Quaternion.identity);
@@ -275,7 +273,7 @@ public class SpaceTimer : MonoBehaviour
     /// <summary>
     /// Fetches the bar and shake components from this same GameObject.
     /// </summary>
-    new public virtual void Main()
+    public virtual void Main()
     {
         this.barHundreds = (BarHundreds)this.gameObject.GetComponent(typeof(BarHundreds));
         this.barTens = (BarTens)this.gameObject.GetComponent(typeof(BarTens));

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Tutorial barrier whose material, depth, sound and near-miss flag follow a numbered state: 1
