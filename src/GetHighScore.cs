@@ -28,13 +28,13 @@ public class GetHighScore : MonoBehaviour
 	
 	void SetNewPrefs ()
 	{
-		int x = PlayerPrefs.GetInt("HighScore");
-		int y = PlayerPrefs.GetInt("TouchHighScore");
-		int z = PlayerPrefs.GetInt("ControlType");
-		switch (z)
+		int highScore = PlayerPrefs.GetInt("HighScore");
+		int touchHighScore = PlayerPrefs.GetInt("TouchHighScore");
+		int controlType = PlayerPrefs.GetInt("ControlType");
+		switch (controlType)
 		{
-			case 1: scoreText.text = x + " pts"; break;
-			case 2: scoreText.text = y + " pts"; break;
+			case 1: scoreText.text = highScore + " pts"; break;
+			case 2: scoreText.text = touchHighScore + " pts"; break;
 		}
 	}
 }

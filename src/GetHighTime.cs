@@ -25,18 +25,18 @@ public class GetHighTime : MonoBehaviour
 	
 	void SetNewPrefs ()
 	{
-		float x = PlayerPrefs.GetFloat("HighTime");
-		float y = PlayerPrefs.GetFloat("TouchHighTime");
-		int z = PlayerPrefs.GetInt("ControlType");
-		switch (z)
+		float highTime = PlayerPrefs.GetFloat("HighTime");
+		float touchHighTime = PlayerPrefs.GetFloat("TouchHighTime");
+		int controlType = PlayerPrefs.GetInt("ControlType");
+		switch (controlType)
 		{
 			// The exact float test means only 1 reads "1 bar"; 1.5 shows "1.5 bars".
-			case 1: if (x == 1)
-				timeText.text = x + " bar";
-				else timeText.text = x + " bars"; break;
-			case 2: if (y == 1)
-				timeText.text = y + " bar";
-				else timeText.text = y + " bars"; break;
+			case 1: if (highTime == 1)
+				timeText.text = highTime + " bar";
+				else timeText.text = highTime + " bars"; break;
+			case 2: if (touchHighTime == 1)
+				timeText.text = touchHighTime + " bar";
+				else timeText.text = touchHighTime + " bars"; break;
 		}
 	}
 }

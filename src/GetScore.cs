@@ -31,18 +31,18 @@ public class GetScore : MonoBehaviour
 	
 	void GetPrefs ()
 	{		
-		int x = PlayerPrefs.GetInt("Score");
-		int y = PlayerPrefs.GetInt("HighScore");
-		int w = PlayerPrefs.GetInt("TouchHighScore");
-		int z = PlayerPrefs.GetInt("ControlType");
-		switch (z)
+		int score = PlayerPrefs.GetInt("Score");
+		int highScore = PlayerPrefs.GetInt("HighScore");
+		int touchHighScore = PlayerPrefs.GetInt("TouchHighScore");
+		int controlType = PlayerPrefs.GetInt("ControlType");
+		switch (controlType)
 		{
-			case 1: scoreText.text = x + " pts";
+			case 1: scoreText.text = score + " pts";
 				// The comparison is strict, so tying the best shows no banner. The best is saved
 				// before the flag is raised, so GetHighScore reads the new value.
-				if (x > y) { StartCoroutine(NewBest()); PlayerPrefs.SetInt("HighScore", x); GetHighScore.setNewPrefs = true; } break;
-			case 2:	scoreText.text = x + " pts";
-				if (x > w) { StartCoroutine(NewBest()); PlayerPrefs.SetInt("TouchHighScore", x); GetHighScore.setNewPrefs = true; } break;
+				if (score > highScore) { StartCoroutine(NewBest()); PlayerPrefs.SetInt("HighScore", score); GetHighScore.setNewPrefs = true; } break;
+			case 2:	scoreText.text = score + " pts";
+				if (score > touchHighScore) { StartCoroutine(NewBest()); PlayerPrefs.SetInt("TouchHighScore", score); GetHighScore.setNewPrefs = true; } break;
 		}
 	}
 	

@@ -28,32 +28,32 @@ public class GetTime : MonoBehaviour
 	
 	void GetPrefs ()
 	{	
-		float x = PlayerPrefs.GetFloat("Endtime");
-		float y = PlayerPrefs.GetFloat("HighTime");
-		float z = PlayerPrefs.GetFloat("TouchHighTime");
-		int w = PlayerPrefs.GetInt("ControlType");
+		float endTime = PlayerPrefs.GetFloat("Endtime");
+		float highTime = PlayerPrefs.GetFloat("HighTime");
+		float touchHighTime = PlayerPrefs.GetFloat("TouchHighTime");
+		int controlType = PlayerPrefs.GetInt("ControlType");
 		// Both branches update the best the same way. Only the "bar"/"bars" suffix differs, and
 		// exactly 1 gets the singular.
-		if (x == 1)
+		if (endTime == 1)
 		{
-			switch (w)
+			switch (controlType)
 			{
-				case 1: timerText.text = x + " bar";
+				case 1: timerText.text = endTime + " bar";
 					// The comparison is strict, so equal values leave the saved best and the
 					// display untouched.
-					if (x > y) { PlayerPrefs.SetFloat("HighTime", x); GetHighTime.setNewPrefs = true; } break;
-				case 2: timerText.text = x + " bar";
-					if (x > z) { PlayerPrefs.SetFloat("TouchHighTime", x); GetHighTime.setNewPrefs = true; } break;
+					if (endTime > highTime) { PlayerPrefs.SetFloat("HighTime", endTime); GetHighTime.setNewPrefs = true; } break;
+				case 2: timerText.text = endTime + " bar";
+					if (endTime > touchHighTime) { PlayerPrefs.SetFloat("TouchHighTime", endTime); GetHighTime.setNewPrefs = true; } break;
 			}
 		}
 		else
 		{
-			switch (w)
+			switch (controlType)
 			{
-				case 1: timerText.text = x + " bars";
-					if (x > y) { PlayerPrefs.SetFloat("HighTime", x); GetHighTime.setNewPrefs = true; } break;
-				case 2: timerText.text = x + " bars";
-					if (x > z) { PlayerPrefs.SetFloat("TouchHighTime", x); GetHighTime.setNewPrefs = true; } break;
+				case 1: timerText.text = endTime + " bars";
+					if (endTime > highTime) { PlayerPrefs.SetFloat("HighTime", endTime); GetHighTime.setNewPrefs = true; } break;
+				case 2: timerText.text = endTime + " bars";
+					if (endTime > touchHighTime) { PlayerPrefs.SetFloat("TouchHighTime", endTime); GetHighTime.setNewPrefs = true; } break;
 			}
 		}
 	}

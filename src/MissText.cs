@@ -30,10 +30,9 @@ public class MissText : MonoBehaviour {
 		
 		// Alpha is re-read from the static field every frame, so callers set MissText.alpha
 		// instead of touching the material.
-		float tmpVar0 = alpha;
-		Color tmpVar1 = renderer.material.color;
-		float tmpVar2 = tmpVar1.a = tmpVar0;
-		renderer.material.color = tmpVar1;
+		Color color = renderer.material.color;
+		color.a = alpha;
+		renderer.material.color = color;
 	}
 	
 	// Required by UnityScript to preserve our "class" javascript behavior

@@ -61,7 +61,6 @@ public class NearMovingText : MonoBehaviour{
 	}
 	
 	public virtual void  Update (){
-		var  True = true;
 		near1Colliding = NearMiss1.nearColliding;
 		near2Colliding = NearMiss2.nearColliding;
 		near3Colliding = NearMiss3.nearColliding;
@@ -86,7 +85,7 @@ public class NearMovingText : MonoBehaviour{
 				}
 			}
 		}
-		if (GameEventHandler.scoreTextActive == True){
+		if (GameEventHandler.scoreTextActive){
 			// A pair counts only when its moving and colliding flags are both set, and one pair is
 			// enough. The result is published as GameEventHandler.nearMoving every frame.
 			if ((near1Moving && near1Colliding) || (near2Moving && near2Colliding) || (near3Moving && near3Colliding) || (near4Moving && near4Colliding)) {

@@ -53,7 +53,6 @@ public class NearText : MonoBehaviour{
 	}
 	
 	public virtual void  Update (){
-		var  True = true;
 		near1Colliding = NearMiss1.nearColliding;
 		near2Colliding = NearMiss2.nearColliding;
 		near3Colliding = NearMiss3.nearColliding;
@@ -82,7 +81,7 @@ public class NearText : MonoBehaviour{
 			}
 		}
 		colorNumber = GameEventHandler.globalMaterialNumber;
-		if (GameEventHandler.scoreTextActive == True){
+		if (GameEventHandler.scoreTextActive){
 			if (near1Colliding || near2Colliding || near3Colliding || near4Colliding) {
 				var  alpha  =  1;
 				var  tempColor  =  renderer.material.color;

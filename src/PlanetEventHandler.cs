@@ -509,10 +509,10 @@ public class PlanetEventHandler : MonoBehaviour {
 
 		if (score >= 5000 && !trophy1Checked && !delayed)
 		{
-			int phase = PlayerPrefs.GetInt("PlanetTrophy1");
+			int earned = PlayerPrefs.GetInt("PlanetTrophy1");
 
 			//Check to see if its unow not already been acheived.
-			if (phase == 0)
+			if (earned == 0)
 			{
 				PlayerPrefs.SetInt("PlanetTrophy1", 1);
 				Instantiate(trophy1Unlock, transform.position, Quaternion.identity);
@@ -526,10 +526,10 @@ public class PlanetEventHandler : MonoBehaviour {
 
 		if (score >= 10000 && !trophy2Checked && !delayed)
 		{
-			int phase = PlayerPrefs.GetInt("PlanetTrophy2");
+			int earned = PlayerPrefs.GetInt("PlanetTrophy2");
 			
 			//Check to see if its unow not already been acheived.
-			if (phase == 0)
+			if (earned == 0)
 			{				
 				PlayerPrefs.SetInt("PlanetTrophy2", 1);
 				Instantiate(trophy2Unlock, transform.position, Quaternion.identity);
@@ -543,10 +543,10 @@ public class PlanetEventHandler : MonoBehaviour {
 
 		if (score >= 15000 && !trophy3Checked && !delayed)
 		{
-			int phase = PlayerPrefs.GetInt("PlanetTrophy3");
+			int earned = PlayerPrefs.GetInt("PlanetTrophy3");
 			
 			//Check to see if its unow not already been acheived.
-			if (phase == 0)
+			if (earned == 0)
 			{				
 				PlayerPrefs.SetInt("PlanetTrophy3", 1);
 				Instantiate(trophy3Unlock, transform.position, Quaternion.identity);
@@ -562,9 +562,9 @@ public class PlanetEventHandler : MonoBehaviour {
 
 		if (trophy4CheckCall && !trophy4Checked && !delayed)
 		{
-			int phase = PlayerPrefs.GetInt("PlanetTrophy4");
+			int earned = PlayerPrefs.GetInt("PlanetTrophy4");
 			
-			if (phase == 0)
+			if (earned == 0)
 			{				
 				PlayerPrefs.SetInt("PlanetTrophy4", 1);
 				Instantiate(trophy4Unlock, transform.position, Quaternion.identity);

@@ -29,15 +29,15 @@ public class PlanetGetHighScore : MonoBehaviour
     }
     public void SetNewPrefs (){
         // get the new high score
-        int myScore1;
+        int highScore;
         // GetInt returns 0 for a missing key, so a first run shows "0 pts".
-        myScore1 = PlayerPrefs.GetInt("PlanetHighScore");
+        highScore = PlayerPrefs.GetInt("PlanetHighScore");
         // if high score is equal to one, change to 'pt' from 'pts'
-        if( myScore1 == 1)
+        if( highScore == 1)
             // if it's one, show as score
-            scoreText.text = myScore1 + " pt";
+            scoreText.text = highScore + " pt";
         else
             // otherwise, show as score
-            scoreText.text = myScore1 + " pts";
+            scoreText.text = highScore + " pts";
     }
 }

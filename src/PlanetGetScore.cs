@@ -35,30 +35,30 @@ public class PlanetGetScore : MonoBehaviour
     /// </summary>
     public void GetPrefs (){
         // get the score that was stored in planet timer
-        int myScore1;
-        myScore1 = PlayerPrefs.GetInt("PlanetEndScore");
+        int endScore;
+        endScore = PlayerPrefs.GetInt("PlanetEndScore");
         // get high score
-        int planetHighScore1;
-        planetHighScore1 = PlayerPrefs.GetInt("PlanetHighScore");
+        int highScore;
+        highScore = PlayerPrefs.GetInt("PlanetHighScore");
         // if high score is equal to one, change to 'pt' from 'pts'
-        if( myScore1 == 1)
+        if( endScore == 1)
         {
             // if it's one, show as score
-            scoreText.text = myScore1 + " pt";
+            scoreText.text = endScore + " pt";
             // but also, check if it's a high score
-            if (myScore1 > planetHighScore1){
+            if (endScore > highScore){
                 // set the new high score
-                PlayerPrefs.SetInt("PlanetHighScore", myScore1 );
+                PlayerPrefs.SetInt("PlanetHighScore", endScore );
                 // make it check
                 PlanetGetHighScore.setNewPrefs = true;
             }
         } else {
             // otherwise, show as score
-            scoreText.text = myScore1 + " pts";
+            scoreText.text = endScore + " pts";
             // but also, check if it's a high score
-            if (myScore1 > planetHighScore1){
+            if (endScore > highScore){
                 // set the new high score
-                PlayerPrefs.SetInt("PlanetHighScore", myScore1 );
+                PlayerPrefs.SetInt("PlanetHighScore", endScore );
                 // make it check
                 PlanetGetHighScore.setNewPrefs = true;
             }

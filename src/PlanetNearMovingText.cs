@@ -38,8 +38,6 @@ public class PlanetNearMovingText : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		// respectStackTrace is always true, so the check below is a plain test of scoreTextActive.
-		bool respectStackTrace = true;
 		near1Colliding = PlanetNearMiss1.nearColliding;
 		near2Colliding = PlanetNearMiss2.nearColliding;
 		near3Colliding = PlanetNearMiss3.nearColliding;
@@ -49,7 +47,7 @@ public class PlanetNearMovingText : MonoBehaviour {
 		near3Moving = PlanetNearMiss3.nearMoving;
 		near4Moving = PlanetNearMiss4.nearMoving;
 		
-		if (PlanetEventHandler.scoreTextActive == respectStackTrace) {
+		if (PlanetEventHandler.scoreTextActive) {
 			// Each zone needs both flags; touching a zone that is not widened leaves the text
 			// dimmed at 0.3.
 			if ((near1Moving && near1Colliding) || (near2Moving && near2Colliding) || (near3Moving && near3Colliding) || (near4Moving && near4Colliding)) {

@@ -31,8 +31,7 @@ public class PlanetNearTempScoreText : MonoBehaviour {
 		if (!PlanetEventHandler.scoreTextActive) {
 			text.text = string.Empty;
 		}
-		int mySwitchVariable = lerpMove;
-		if (mySwitchVariable == 1) {
+		if (lerpMove == 1) {
 			// MoveTowards lands exactly on firstPos, which the equality check needs to reach stage
 			// 2.
 			transform.position = Vector3.MoveTowards(transform.position, firstPos, Time.deltaTime * 50);
@@ -40,7 +39,7 @@ public class PlanetNearTempScoreText : MonoBehaviour {
 				lerpMove = 2;
 			}
 		}
-		else if (mySwitchVariable == 2) {
+		else if (lerpMove == 2) {
 			transform.position = Vector3.Lerp(transform.position, secondPos, Time.deltaTime * 20);
 			float tempAlpha = renderer.material.color.a - (Time.deltaTime * 3);
 			Color temp = renderer.material.color;

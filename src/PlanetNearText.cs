@@ -38,7 +38,6 @@ public class PlanetNearText : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool respectStackTrace = true;
 		near1Colliding = PlanetNearMiss1.nearColliding;
 		near2Colliding = PlanetNearMiss2.nearColliding;
 		near3Colliding = PlanetNearMiss3.nearColliding;
@@ -48,7 +47,7 @@ public class PlanetNearText : MonoBehaviour {
 			audio.Play();
 			audioOn = false;
 		}
-		if (PlanetEventHandler.scoreTextActive == respectStackTrace) {
+		if (PlanetEventHandler.scoreTextActive) {
 			// Only nearColliding is needed here, unlike PlanetNearMovingText, which also requires
 			// the zone to be widened.
 			if (near1Colliding || near2Colliding || near3Colliding || near4Colliding) {

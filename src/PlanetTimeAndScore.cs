@@ -26,11 +26,10 @@ public class PlanetTimeAndScore : MonoBehaviour {
 		if (alphaOff) {
 			alphaOff = false;
 		}
-		int mySwitchVariable = lerpType;
-		if (mySwitchVariable == 1) {
+		if (lerpType == 1) {
 			transform.position = Vector3.Lerp(transform.position, secondPos, Time.deltaTime * 10);
 		}
-		else if (mySwitchVariable == 2) {
+		else if (lerpType == 2) {
 			transform.position = Vector3.Lerp(transform.position, firstPos, Time.deltaTime * 10);
 		}
 	}

@@ -172,7 +172,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
     {
         // Escape is ignored during the 4-second intro and after a game over has already run.
         // backButtonPressed keeps GameOver from being started twice.
-        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && !backButtonPressed && !(mainTimer < 4))
+        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape) && !backButtonPressed && mainTimer >= 4)
         {
             GameOver();
             backButtonPressed = true;
@@ -193,7 +193,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
         // The first roll happens at mainTimer 4. That is about 4.25 seconds after Start, because
         // the timer only begins after timerDelay. It also fixes the Novice label and the starting
         // planet speeds.
-        if (!(mainTimer < 4) && diceStep == 0)
+        if (mainTimer >= 4 && diceStep == 0)
         {
             SlowPlanet.multiplier = multiplier;
             MidPlanet.multiplier = multiplier;
@@ -207,12 +207,12 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
             diceRolled = true;
             diceStep++;
         }
-        if (!(mainTimer < 8) && diceStep == 1)
+        if (mainTimer >= 8 && diceStep == 1)
         {
             diceRolled = true;
             diceStep++;
         }
-        if (!(mainTimer < 12) && diceStep == 2)
+        if (mainTimer >= 12 && diceStep == 2)
         {
             diceRolled = true;
             diceStep++;
@@ -223,7 +223,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
         // level-up fires. After that a level-up fires each time the counter reaches maxLevelCount,
         // which grows by one each time. Level-ups land at 16, 32, 52, 76 and 104 seconds, and each
         // level lasts 4 seconds longer than the one before.
-        if (!(mainTimer < offset) && diceStep >= 2)
+        if (mainTimer >= offset && diceStep >= 2)
         {
             levelUpCounter++;
             diceRolled = true;
@@ -275,44 +275,40 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
         {
             // Set 1 and set 2 each pick one of two patterns at even odds. Set 3 picks from five
             // outcomes: Anim2Trig(4) 2/5, Anim3Trig(3) 2/5 and the long Anim3Trig(4) 1/5.
-            int diceMode = diceSwitch;
-            if (diceMode == 1)
+            if (diceSwitch == 1)
             {
                 // The float range is inclusive of its upper bound, but 2.9999 floors to 2, so the
                 // result is only ever 1 or 2.
                 rolledNumber = (int)UnityEngine.Mathf.Floor(UnityEngine.Random.Range(1f, 2.9999f));
-                int rolled = rolledNumber;
-                if (rolled == 1)
+                if (rolledNumber == 1)
                     StartCoroutine(this.Anim2Trig(3));
-                else if (rolled == 2)
+                else if (rolledNumber == 2)
                     StartCoroutine(this.Anim3Trig(2));
                 diceRolled = false;
             }
-            else if (diceMode == 2)
+            else if (diceSwitch == 2)
             {
                 rolledNumber = (int)UnityEngine.Mathf.Floor(UnityEngine.Random.Range(1f, 2.9999f));
-                int rolled = rolledNumber;
-                if (rolled == 1)
+                if (rolledNumber == 1)
                     StartCoroutine(this.Anim2Trig(4));
-                else if (rolled == 2)
+                else if (rolledNumber == 2)
                     StartCoroutine(this.Anim3Trig(3));
                 diceRolled = false;
             }
-            else if (diceMode == 3)
+            else if (diceSwitch == 3)
             {
                 // The floored result is 1 to 5. The upper bound of 5.9999 keeps a 6 from ever
                 // coming up.
                 rolledNumber = (int)UnityEngine.Mathf.Floor(UnityEngine.Random.Range(1f, 5.9999f));
-                int rolled = rolledNumber;
-                if (rolled == 1)
+                if (rolledNumber == 1)
                     StartCoroutine(this.Anim2Trig(4));
-                else if (rolled == 2)
+                else if (rolledNumber == 2)
                     StartCoroutine(this.Anim2Trig(4));
-                else if (rolled == 3)
+                else if (rolledNumber == 3)
                     StartCoroutine(this.Anim3Trig(3));
-                else if (rolled == 4)
+                else if (rolledNumber == 4)
                     StartCoroutine(this.Anim3Trig(3));
-                else if (rolled == 5)
+                else if (rolledNumber == 5)
                     StartCoroutine(this.Anim3Trig(4));
                 diceRolled = false;
             }
@@ -331,23 +327,22 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
     {
         // Called once at 4 seconds for the Novice label and once at every level-up after that.
         // Each call spawns that level's rocket.
-        int level = speedNameInt;
-        if (level == 1)
+        if (speedNameInt == 1)
         {
             speedName = "Novice";
             UnityEngine.Object.Instantiate(rocket, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 2)
+        else if (speedNameInt == 2)
         {
             speedName = "Intermediate";
             UnityEngine.Object.Instantiate(rocket2, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 3)
+        else if (speedNameInt == 3)
         {
             speedName = "Adrenaline Junkie";
             UnityEngine.Object.Instantiate(rocket3, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 4)
+        else if (speedNameInt == 4)
         {
             speedName = "Speed Freak";
             // PlayerPrefs.GetInt returns 0 for a key that was never set. The unlock effect
@@ -361,22 +356,22 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
             }
             UnityEngine.Object.Instantiate(rocket4, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 5)
+        else if (speedNameInt == 5)
         {
             speedName = "Speed Veteran";
             UnityEngine.Object.Instantiate(rocket5, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 6)
+        else if (speedNameInt == 6)
         {
             speedName = "Subsonic";
             UnityEngine.Object.Instantiate(rocket6, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 7)
+        else if (speedNameInt == 7)
         {
             speedName = "Transonic";
             UnityEngine.Object.Instantiate(rocket7, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 8)
+        else if (speedNameInt == 8)
         {
             speedName = "Supersonic";
             int prefTrophy2 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy2");
@@ -387,7 +382,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
             }
             UnityEngine.Object.Instantiate(rocket8, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 9)
+        else if (speedNameInt == 9)
         {
             speedName = "Hypersonic";
             int prefTrophy3 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy3");
@@ -398,7 +393,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
             }
             UnityEngine.Object.Instantiate(rocket9, this.transform.position, UnityEngine.Quaternion.identity);
         }
-        else if (level == 10)
+        else if (speedNameInt == 10)
         {
             speedName = "Faster Than Light";
             int prefTrophy4 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy4");
@@ -411,7 +406,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
         }
         // Past level 10 no branch matches. No rocket spawns, and the label keeps the last name
         // while the multiplier shown keeps rising.
-        multiText.text = (((speedName + " (x") + multiplier) + ")");
+        multiText.text = speedName + " (x" + multiplier + ")";
     }
 
     /// <summary>
@@ -881,8 +876,7 @@ public class SpaceEventHandler : UnityEngine.MonoBehaviour
         int prefs2 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy2");
         int prefs3 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy3");
         int prefs4 = UnityEngine.PlayerPrefs.GetInt("SpaceTrophy4");
-        int added = ((prefs1 + prefs2) + prefs3) + prefs4;
-        int trophyCount = added;
+        int trophyCount = prefs1 + prefs2 + prefs3 + prefs4;
         // The trophies can only be earned in level order (levels 4, 8, 9 and 10), so the number
         // earned is also the index of the next one still to get. With two earned, the next label
         // is the one unlocked at level 9. This relies on each stored flag being only 0 or 1.

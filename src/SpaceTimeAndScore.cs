@@ -11,7 +11,7 @@ public class SpaceTimeAndScore : MonoBehaviour
     private Vector3 firstPos;
     private Vector3 secondPos;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         SpaceTimeAndScore.alphaOff = false;
         this.firstPos = new Vector3(0, 20, this.transform.position.z);
@@ -24,7 +24,7 @@ public class SpaceTimeAndScore : MonoBehaviour
     /// lerpType 1 eases down to y = 3, 2 eases back up to y = 20, and any other value holds still.
     /// Each frame covers deltaTime * 10 of the remaining distance, about 17% at 60 fps.
     /// </summary>
-    new public virtual void Update()
+    public virtual void Update()
     {
         // Clearing the flag is the only effect here.
         if (SpaceTimeAndScore.alphaOff)
@@ -32,12 +32,11 @@ public class SpaceTimeAndScore : MonoBehaviour
             SpaceTimeAndScore.alphaOff = false;
         }
 
-        int type = SpaceTimeAndScore.lerpType;
-        if (type == 1)
+        if (SpaceTimeAndScore.lerpType == 1)
         {
             this.transform.position = Vector3.Lerp(this.transform.position, this.secondPos, UnityEngine.Time.deltaTime * 10);
         }
-        else if (type == 2)
+        else if (SpaceTimeAndScore.lerpType == 2)
         {
             this.transform.position = Vector3.Lerp(this.transform.position, this.firstPos, UnityEngine.Time.deltaTime * 10);
         }

@@ -7,11 +7,11 @@ using UnityEngine;
 [Serializable]
 public class SpeedText : MonoBehaviour
 {
-    new public virtual void Start()
+    public virtual void Start()
     {
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Runs the tutorial script from mainTimer. timeStep is a cursor that lets each timed step fire
@@ -91,49 +90,49 @@ public class TutorialEventHandler : MonoBehaviour
 		}
 		// Each step checks its own timeStep and then advances it. If one long frame carries
 		// mainTimer from 3.9 to 6.1, steps 0 and 1 both run in that frame, in order.
-		if (!(mainTimer < 4f) && timeStep == 0)
+		if (mainTimer >= 4f && timeStep == 0)
 		{
 			tutorialText.text = "This is your fader";
 			LineFader.alphaOn = true;
 			timeStep++;
 		}
-		if (!(mainTimer < 6f) && timeStep == 1)
+		if (mainTimer >= 6f && timeStep == 1)
 		{
 			tutorialText.text = "Respect it. Love it.";
 			LineFader.alphaOn = true;
 			timeStep++;
 		}
-		if (!(mainTimer < 8f) && timeStep == 2)
+		if (mainTimer >= 8f && timeStep == 2)
 		{
 			tutorialText.text = "It moves left and......right";
 			LineFader.alphaOn = false;
 			TutorialFader.lerpType = 2;
 			timeStep++;
 		}
-		if (!(mainTimer < 10f) && timeStep == 3)
+		if (mainTimer >= 10f && timeStep == 3)
 		{
 			TutorialFader.lerpType = 3;
 			timeStep++;
 		}
-		if (!(mainTimer < 12f) && timeStep == 4)
+		if (mainTimer >= 12f && timeStep == 4)
 		{
 			TutorialFader.lerpType = 1;
 			timeStep++;
 		}
-		if (!(mainTimer < 13.75f) && timeStep == 5)
+		if (mainTimer >= 13.75f && timeStep == 5)
 		{
 			tutorialText.text = "These are barriers";
 			StartCoroutine_Auto(BarrierLerps());
 			timeStep++;
 		}
-		if (!(mainTimer < 16f) && timeStep == 6)
+		if (mainTimer >= 16f && timeStep == 6)
 		{
 			tutorialText.text = "Turning on...";
 			LineInactive.alphaOn = true;
 			Barrier1.stateChange = 2;
 			timeStep++;
 		}
-		if (!(mainTimer < 18f) && timeStep == 7)
+		if (mainTimer >= 18f && timeStep == 7)
 		{
 			tutorialText.text = "Active barrier = Lose. End. Fin.";
 			LineInactive.alphaOn = false;
@@ -142,14 +141,14 @@ public class TutorialEventHandler : MonoBehaviour
 			TutorialFlash1.flashIsCalled = true;
 			timeStep++;
 		}
-		if (!(mainTimer < 22f) && timeStep == 8)
+		if (mainTimer >= 22f && timeStep == 8)
 		{
 			tutorialText.text = "Danger zones = bad vibes";
 			LineActive.alphaOn = false;
 			LineRedZone.alphaOn = true;
 			timeStep++;
 		}
-		if (!(mainTimer < 26f) && timeStep == 9)
+		if (mainTimer >= 26f && timeStep == 9)
 		{
 			tutorialText.text = "Avoid that stuff";
 			LineRedZone.alphaOn = false;
@@ -158,35 +157,35 @@ public class TutorialEventHandler : MonoBehaviour
 			Bar1Trig(true, 4, 10, 2);
 			timeStep++;
 		}
-		if (!(mainTimer < 29f) && timeStep == 10)
+		if (mainTimer >= 29f && timeStep == 10)
 		{
 			Barrier1.stateChange = 1;
 			Bar1Trig(false, 1, 10, 1);
 			timeStep++;
 		}
-		if (!(mainTimer < 30f) && timeStep == 11)
+		if (mainTimer >= 30f && timeStep == 11)
 		{
 			StartCoroutine_Auto(Anim2());
 			timeStep++;
 		}
-		if (!(mainTimer < 31f) && timeStep == 12)
+		if (mainTimer >= 31f && timeStep == 12)
 		{
 			tutorialText.text = "Survive to score points";
 			TutorialFader.lerpType = 2;
 			timeStep++;
 		}
-		if (!(mainTimer < 35.5f) && timeStep == 13)
+		if (mainTimer >= 35.5f && timeStep == 13)
 		{
 			tutorialText.text = "Near-miss to rack 'em up";
 			TutorialFader.lerpType = 4;
 			timeStep++;
 		}
-		if (!(mainTimer < 39f) && timeStep == 14)
+		if (mainTimer >= 39f && timeStep == 14)
 		{
 			Bar4Trig(false, 1, 5, 6, 1);
 			timeStep++;
 		}
-		if (!(mainTimer < 40f) && timeStep == 15)
+		if (mainTimer >= 40f && timeStep == 15)
 		{
 			tutorialText.text = "Can you beat FadeOut? Good luck!";
 			Barrier1.lerpType = 2;
@@ -196,14 +195,14 @@ public class TutorialEventHandler : MonoBehaviour
 			TutorialFader.lerpType = 5;
 			timeStep++;
 		}
-		if (!(mainTimer < 44f) && timeStep == 16)
+		if (mainTimer >= 44f && timeStep == 16)
 		{
 			tutorialText.text = "Onto the show...";
 			timeStep++;
 		}
 		// timeStep is not advanced here, so the load is requested every frame from 48 s until the
 		// scene switches.
-		if (!(mainTimer < 48f) && timeStep == 17)
+		if (mainTimer >= 48f && timeStep == 17)
 		{
 			Application.LoadLevel("fadeout");
 		}

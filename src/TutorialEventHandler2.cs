@@ -22,8 +22,8 @@ public class TutorialEventHandler2 : MonoBehaviour {
 	private int score;
 	private float booster;
 	private bool timerLocked;
-	private int timeStep;
-	private int offset;
+	private int stepTime;
+	private int step;
 	private bool touchCheck;
   private bool hitBoxCalled;
   public AudioClip donk1;
@@ -50,7 +50,7 @@ public class TutorialEventHandler2 : MonoBehaviour {
   public bool audioOn;
 
   /// <summary>
-  /// Gap used by the step timing.
+  /// The score booster starts at 2.
   /// </summary>
   public TutorialEventHandler2() {
     booster = 2.0F;
@@ -64,10 +64,10 @@ public class TutorialEventHandler2 : MonoBehaviour {
     timerLocked = true;
     audioOn = false;
     StartCoroutine(timerDelay());
-    timeStep = 0;
+    stepTime = 0;
     multiplier = 1.1F;
     gameActive = true;
-    offset = 0;
+    step = 0;
     touchCheck = false;
     hitNumber = 0;
     hitBoxCalled = false;
@@ -100,17 +100,17 @@ public class TutorialEventHandler2 : MonoBehaviour {
       audioOn = false;
     }
 
-    // The step machine: each block runs when mainTimer reaches timeStep and offset names that
-    // step. Adding to timeStep schedules the next block.
-    if ((!(mainTimer < 0)) && (timeStep == 0)) {
+    // The step machine: each block runs when mainTimer reaches stepTime and step is its index.
+    // Adding to stepTime schedules the next block.
+    if ((mainTimer >= 0) && (stepTime == 0)) {
       tutorialText.text = "This is your fader";
       LineFader.alphaOn = true;
-      timeStep += 4;
+      stepTime += 4;
     }
 
-    // This block never advances offset. It re-fires every 4 s until the hit-sound block below sees
+    // This block never advances step. It re-fires every 4 s until the hit-sound block below sees
     // hitNumber reach 2, so the player must touch both edge boxes to go on.
-    if ((!(mainTimer < timeStep)) && (offset == 0)) {
+    if ((mainTimer >= stepTime) && (step == 0)) {
       LineFader.alphaOn = false;
       int controlType = PlayerPrefs.GetInt("ControlType");
       switch (controlType) {
@@ -130,34 +130,34 @@ public class TutorialEventHandler2 : MonoBehaviour {
         Instantiate(hitBox, new Vector3(7.25F, 0, 0), Quaternion.identity);
         hitBoxCalled = true;
       }
-      timeStep += 4;
+      stepTime += 4;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 1)) {
+    if ((mainTimer >= stepTime) && (step == 1)) {
       tutorialText.text = "These are Chargers";
       TutorialFader2.faderLockedType = 3;
       StartCoroutine(BarrierLerps(1));
-      timeStep += 2;
-      offset++;
+      stepTime += 2;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 2)) {
+    if ((mainTimer >= stepTime) && (step == 2)) {
       LineBarriers.alphaOn = true;
-      timeStep += 2;
-      offset++;
+      stepTime += 2;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 3)) {
+    if ((mainTimer >= stepTime) && (step == 3)) {
       tutorialText.text = "They charge up";
       LineBarriers.alphaOn = false;
       LineInactive.alphaOn = true;
       TutorialBarrier1.stateChange = 2;
       ScreenShake.shake = 0.1F;
-      timeStep += 2;
-      offset++;
+      stepTime += 2;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 4)) {
+    if ((mainTimer >= stepTime) && (step == 4)) {
       tutorialText.text = "Avoid red zones";
       if (!redZoneCalled) {
         TutorialFader2.faderLockedType = 3;
@@ -168,21 +168,21 @@ public class TutorialEventHandler2 : MonoBehaviour {
         ScreenShake.shake = 0.2F;
         redZoneCalled = true;
       }
-      timeStep += 2;
-      offset++;
+      stepTime += 2;
+      step++;
     }
 
     // Re-armed because the locked fader cleared touchActive, so the player has to touch again.
-    if ((!(mainTimer < timeStep)) && (offset == 5)) {
+    if ((mainTimer >= stepTime) && (step == 5)) {
       TutorialFader2.faderLockedType = 0;
       touchCheck = true;
       TutorialFlash1.alphaOn = true;
       Bar1Trig(true, 4, 10, 2);
-      timeStep += 3;
-      offset++;
+      stepTime += 3;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 6)) {
+    if ((mainTimer >= stepTime) && (step == 6)) {
       LineRedZone.alphaOn = false;
       // No hit reported by the time this step fires counts as a pass.
       if (passType == 0) passType = 2;
@@ -193,8 +193,8 @@ public class TutorialEventHandler2 : MonoBehaviour {
           TutorialBarrier1.movementIsOn = true;
           // A hit rewinds to step 4 so the red zone is shown again. redZoneCalled is cleared so
           // that block re-runs, and redHotNotified makes the next message "One more time..".
-          offset -= 2;
-          timeStep += 3;
+          step -= 2;
+          stepTime += 3;
           redZoneCalled = false;
           redHotNotified = true;
           Bar1Trig(false, 1, 10, 1);
@@ -205,29 +205,29 @@ public class TutorialEventHandler2 : MonoBehaviour {
         case 2:
           tutorialText.text = "Awesome!";
           TutorialFader2.faderLockedType = 4;
-          offset++;
-          timeStep++;
+          step++;
+          stepTime++;
           break;
       }
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 7)) {
+    if ((mainTimer >= stepTime) && (step == 7)) {
       passType = 0;
       if (!redHotNotified) {
         tutorialText.text = "Red hot Charger = death";
         LineRedHot.alphaOn = true;
-        timeStep += 2;
-        offset++;
+        stepTime += 2;
+        step++;
       }
       else {
         Bar1Trig(false, 1, 10, 1);
         TutorialBarrier1.stateChange = 1;
-        offset++;
+        step++;
       }
     }
 
 
-    if ((!(mainTimer < timeStep)) && (offset == 8)) {
+    if ((mainTimer >= stepTime) && (step == 8)) {
       LineRedHot.alphaOn = false;
       TutorialFader2.faderLockedType = 0;
       touchCheck = true;
@@ -235,11 +235,11 @@ public class TutorialEventHandler2 : MonoBehaviour {
       TutorialBarrier1.stateChange = 1;
       tutorialText.text = "Avoid";
       StartCoroutine(Barrier2Seq());
-      timeStep += 3;
-      offset++;
+      stepTime += 3;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 9)) {
+    if ((mainTimer >= stepTime) && (step == 9)) {
       // As in step 6: no hit means pass. A hit steps back to 8, which replays Barrier2Seq.
       if (passType == 0) passType = 2;
       switch (passType) {
@@ -250,52 +250,52 @@ public class TutorialEventHandler2 : MonoBehaviour {
           TutorialBarrier4.movementIsOn = true;
           Bar4Trig(false, 5, 6, 1);
           TutorialFader2.faderLockedType = 4;
-          offset--;
-          timeStep++;
+          step--;
+          stepTime++;
           break;
         case 2:
           tutorialText.text = "Awesome!";
           TutorialFader2.faderLockedType = 1;
-          offset++;
-          timeStep++;
+          step++;
+          stepTime++;
           break;
       }
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 10)) {
+    if ((mainTimer >= stepTime) && (step == 10)) {
       TutorialFader2.faderLockedType = 2;
       tutorialText.text = "Near-Miss to rack up points";
-      timeStep += 3;
-      offset++;
+      stepTime += 3;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 11)) {
+    if ((mainTimer >= stepTime) && (step == 11)) {
       tutorialText.text = string.Empty;
       TutorialBarrier4.stateChange = 1;
       Bar4Trig(false, 5, 6, 1);
-      timeStep++;
-      offset++;
+      stepTime++;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 12)) {
+    if ((mainTimer >= stepTime) && (step == 12)) {
       TutorialFader2.faderLockedType = 3;
       tutorialText.text = "Unlock all modes and score big points!";
       StartCoroutine(BarrierLerps(2));
-      timeStep += 4;
+      stepTime += 4;
       // The music is stopped first so the end hit sound plays alone.
       audio.Stop();
       audio.PlayOneShot(endHitSound);
-      offset++;
+      step++;
     }
 
-    if ((!(mainTimer < timeStep)) && (offset == 13)) {
+    if ((mainTimer >= stepTime) && (step == 13)) {
       tutorialText.text = "Good luck!";
-      timeStep += 2;
-      offset++;
+      stepTime += 2;
+      step++;
     }
 
     // Runs every frame once reached, until the scene load takes over.
-    if ((!(mainTimer < timeStep)) && (offset == 14)) Application.LoadLevel("fadeout");
+    if ((mainTimer >= stepTime) && (step == 14)) Application.LoadLevel("fadeout");
 
     // Only the first press after touchCheck is armed turns touch control on.
     if (touchCheck && Input.GetMouseButtonDown(0)) {
@@ -303,7 +303,7 @@ public class TutorialEventHandler2 : MonoBehaviour {
       touchCheck = false;
     }
 
-    // soundNumber lets each hit sound play once. It also makes the offset++ below happen only
+    // soundNumber lets each hit sound play once. It also makes the step++ below happen only
     // once, whatever step is current.
     if (soundNumber < 2) {
       if ((hitNumber == 1) && (soundNumber == 0)) {
@@ -315,7 +315,7 @@ public class TutorialEventHandler2 : MonoBehaviour {
         ScreenShake.shake = 0.2F;
         audio.PlayOneShot(donk2);
         tutorialText.text = "Awesome!";
-        offset++;
+        step++;
         soundNumber++;
       }
     }
