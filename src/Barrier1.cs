@@ -240,13 +240,13 @@ public class Barrier1 : MonoBehaviour {
 	//change state of the barrier
 	public virtual   void  ChangeState ( int  newState  ){
 		//take the integer from the hash function index to state in main script at which I took this whole method
-		state = (int) newState;
+		state = newState;
 		//idle state (same as inactive just a little more faded?
-		if(state == (int) stateIdle )
+		if(state == stateIdle )
 		{
-			((   Renderer  )renderer).material =  idleMaterial  ;
+			renderer.material =  idleMaterial  ;
 			//less alpha than the other types, they can only get to 0.75
-			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
 			
 			//resets the near miss scripts
 			NearMiss1.nearActive=false;
@@ -256,31 +256,30 @@ public class Barrier1 : MonoBehaviour {
 		}	
 		
 		//for when going active
-		if(state == (int) stateActive ) 
+		if(state == stateActive ) 
 		if((GameEventHandler.gameActive == true || SpaceEventHandler.gameActive== true || TutorialEventHandler2.gameActive== true || PlanetEventHandler.gameActive== true))
 		{
 			//changes material and scale/height of ending
-			int switchexpr_1 = (int) (materialNumber);
 			// state was set to active before the gameActive check above. With no game active, the
 			// barrier still ends the round on contact but keeps its old look and near-miss flag. A
 			// materialNumber outside 1 to 3 keeps the old material.
-			if (switchexpr_1 == 1) {
-				((Renderer)renderer).material =  activeMaterial  ;
-				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
-			} else if (switchexpr_1 == 2) {
-				((Renderer)renderer).material =  activeMaterial2  ;
-				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
-			} else if (switchexpr_1 == 3) {
-				((Renderer)renderer).material =  activeMaterial2  ;
-				((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			if (materialNumber == 1) {
+				renderer.material =  activeMaterial  ;
+				transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
+			} else if (materialNumber == 2) {
+				renderer.material =  activeMaterial2  ;
+				transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
+			} else if (materialNumber == 3) {
+				renderer.material =  activeMaterial2  ;
+				transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
 			}
 			// The flash is spawned at this barrier's position and rotation. PlayOneShot needs an
 			// AudioSource on this object.
-			GameObject activeFlash = (GameObject) Instantiate((UnityEngine.Object) flashActive,((	Transform )transform).position,((	Transform )transform).rotation  );
-			((AudioSource) audio).PlayOneShot( soundActive  );
+			GameObject activeFlash = (GameObject) Instantiate(flashActive,transform.position,transform.rotation  );
+			audio.PlayOneShot( soundActive  );
 			
 			//somewhat more alpha than in idle state max is 1 (notice oscilates between 0 and 1)
-			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.75f));
+			transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.75f));
 			
 			//turns on the near miss scripts
 			NearMiss1.nearActive=true;
@@ -291,23 +290,22 @@ public class Barrier1 : MonoBehaviour {
 		
 		
 		//for when going inactive
-		if(state == (int) stateInactive )
+		if(state == stateInactive )
 		{
 			//decides material of the barrier
-			int switchexpr_2 = (int) (materialNumber);
 			// Material 3 reuses the set-2 inactive material. Other values keep whatever material
 			// is on the renderer.
-			if (switchexpr_2 == 1) {
-				((   Renderer  )renderer).material =  inactiveMaterial  ;
-			} else if (switchexpr_2 == 2) {
-				((   Renderer  )renderer).material =  inactiveMaterial2  ;
-			} else if (switchexpr_2 == 3) {
-				((   Renderer  )renderer).material =  inactiveMaterial2  ;
+			if (materialNumber == 1) {
+				renderer.material =  inactiveMaterial  ;
+			} else if (materialNumber == 2) {
+				renderer.material =  inactiveMaterial2  ;
+			} else if (materialNumber == 3) {
+				renderer.material =  inactiveMaterial2  ;
 			}
 			//less alpha than the active modes (max is 1)
-			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
 			//make sound
-			((AudioSource) audio).PlayOneShot( soundInactive  );
+			audio.PlayOneShot( soundInactive  );
 			
 			//turns off the near miss scripts
 			NearMiss1.nearActive=false;
@@ -316,13 +314,13 @@ public class Barrier1 : MonoBehaviour {
 		
 		// state stays at stateBackIdle here. Contact checks only for stateActive, so for
 		// collisions this behaves like idle.
-		if(state == (int) stateBackIdle ) //here to make it go back to its original material and set state to stateIdle...
+		if(state == stateBackIdle ) //here to make it go back to its original material and set state to stateIdle...
 		{
 			//back to regular colour
-			((   Renderer  )renderer).material =  idleMaterial  ;
-			((AudioSource) audio).PlayOneShot( soundInactive  );
+			renderer.material =  idleMaterial  ;
+			audio.PlayOneShot( soundInactive  );
 			//less alpha than the other types (max is 1)
-			((	Transform )transform).localScale = (new Vector3 (((	Transform )transform).localScale.x,((	Transform )transform).localScale.y,0.5f));
+			transform.localScale = (new Vector3 (transform.localScale.x,transform.localScale.y,0.5f));
 			
 			//resets it so it won't betray the near miss counting
 			NearMiss1.nearActive=false;
@@ -338,20 +336,19 @@ public class Barrier1 : MonoBehaviour {
 	public virtual   void  OnTriggerEnter ( Collider  other  ){
 		//when hit by player it will say game's over and then fade
 		//checks if its active and if game's over hasn't been activated before
-		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )if(enterOff == false)
+		if(other.tag == "Fader" )if(state == stateActive )if(enterOff == false)
 		{
 			//different scale of the crash-s
-			int switchexpr_3 = (int) (materialNumber);
 			// Materials 2 and 3 share endBarrier2 and differ only in their flash.
-			if (switchexpr_3 == 1) {
-				Instantiate((UnityEngine.Object) barrierEndFlash1,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier1,((	Transform )transform).position,  Quaternion.identity  );
-			} else if (switchexpr_3 == 2) {
-				Instantiate((UnityEngine.Object) barrierEndFlash2,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
-			} else if (switchexpr_3 == 3) {
-				Instantiate((UnityEngine.Object) barrierEndFlash3,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+			if (materialNumber == 1) {
+				Instantiate(barrierEndFlash1,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier1,transform.position,  Quaternion.identity  );
+			} else if (materialNumber == 2) {
+				Instantiate(barrierEndFlash2,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier2,transform.position,  Quaternion.identity  );
+			} else if (materialNumber == 3) {
+				Instantiate(barrierEndFlash3,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier2,transform.position,  Quaternion.identity  );
 			}
 			
 			//everythings colours, score and paus ability off
@@ -380,20 +377,19 @@ public class Barrier1 : MonoBehaviour {
 		
 		//when hit by player it will say game's over and then fade
 		//checks if its active and if game's over hasn't been activated before
-		if(((	Component)other).tag == "Fader" )if(state == (int) stateActive )if(stayOff == false)
+		if(other.tag == "Fader" )if(state == stateActive )if(stayOff == false)
 		{
 			//different scale of the crash-s
-			int switchexpr_4 = (int) (materialNumber);
-			if (switchexpr_4 == 1) {
-				Instantiate((UnityEngine.Object) barrierEndFlash1,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier1,((	Transform )transform).position,  Quaternion.identity  );
-			} else if (switchexpr_4 == 2) {
+			if (materialNumber == 1) {
+				Instantiate(barrierEndFlash1,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier1,transform.position,  Quaternion.identity  );
+			} else if (materialNumber == 2) {
 				
-				Instantiate((UnityEngine.Object) barrierEndFlash2,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
-			} else if (switchexpr_4 == 3) {
-				Instantiate((UnityEngine.Object) barrierEndFlash3,((	Transform )transform).position,  Quaternion.identity  );
-				Instantiate((UnityEngine.Object) endBarrier2,((	Transform )transform).position,  Quaternion.identity  );
+				Instantiate(barrierEndFlash2,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier2,transform.position,  Quaternion.identity  );
+			} else if (materialNumber == 3) {
+				Instantiate(barrierEndFlash3,transform.position,  Quaternion.identity  );
+				Instantiate(endBarrier2,transform.position,  Quaternion.identity  );
 			}
 			
 			//everythings colours, score and paus ability off
@@ -418,13 +414,13 @@ public class Barrier1 : MonoBehaviour {
 	public virtual   void  Main (){
 		//this was here because the barrier can't find the scripts.. or doesnt search in time?
 			//they were show in higherarchy
-			gameEventHandler = (GameEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(GameEventHandler) );
-			spaceEventHandler = (SpaceEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(SpaceEventHandler) );
-			planetEventHandler = (PlanetEventHandler) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetEventHandler) );
-			tutorialEventHandler2 = (TutorialEventHandler2) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(TutorialEventHandler2) );
+			gameEventHandler = (GameEventHandler) gameObject.GetComponent( typeof(GameEventHandler) );
+			spaceEventHandler = (SpaceEventHandler) gameObject.GetComponent( typeof(SpaceEventHandler) );
+			planetEventHandler = (PlanetEventHandler) gameObject.GetComponent( typeof(PlanetEventHandler) );
+			tutorialEventHandler2 = (TutorialEventHandler2) gameObject.GetComponent( typeof(TutorialEventHandler2) );
 			
-			nearMiss1 = (NearMiss1) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(NearMiss1) );
-			planetNearMiss1 = (PlanetNearMiss1) ((GameObject)((	Component)this).gameObject ).GetComponent( typeof(PlanetNearMiss1) );
+			nearMiss1 = (NearMiss1) gameObject.GetComponent( typeof(NearMiss1) );
+			planetNearMiss1 = (PlanetNearMiss1) gameObject.GetComponent( typeof(PlanetNearMiss1) );
 
 
 

@@ -216,9 +216,8 @@ public class Barrier4Vid : MonoBehaviour {
 		
 		if(state == stateIdle){
 		renderer.material = idleMaterial;
-		float z = 0.5f;
 		Vector3 temp = transform.localScale;
-		temp.z = z; 
+		temp.z = 0.5f; 
 		transform.localScale = temp;
 		}
 		
@@ -230,17 +229,15 @@ public class Barrier4Vid : MonoBehaviour {
 		// kept here.
 		clone = Instantiate (flashActive, transform.position, transform.rotation) as GameObject;
 		audio.PlayOneShot(soundActive);
-		float z = 0.75f;
 		Vector3 temp = transform.localScale;
-		temp.z = z; 
+		temp.z = 0.75f; 
 		transform.localScale = temp;
 		}
 		
 		if(state == stateInactive){
 		renderer.material = inactiveMaterial;
-		float z = 0.5f;
 		Vector3 temp = transform.localScale;
-		temp.z = z; 
+		temp.z = 0.5f; 
 		transform.localScale = temp;
 		audio.PlayOneShot(soundInactive);
 		}

@@ -17,7 +17,7 @@ public class DownButton : MonoBehaviour
     /// <summary>
     /// The button starts hidden, and clicks are accepted immediately.
     /// </summary>
-    new public virtual void Start()
+    public virtual void Start()
     {
         DownButton.buttonActive = false;
         this.firstPos = new Vector3(0.2f, - 9.5f, 0);
@@ -29,7 +29,7 @@ public class DownButton : MonoBehaviour
     /// Mode is copied every frame, so a click acts on the value from the last Update. The button
     /// eases between y = -9.5 when inactive and y = -3.8 when active.
     /// </summary>
-    new public virtual void Update()
+    public virtual void Update()
     {
         this.mode = Walls.mode;
         if (DownButton.buttonActive)
@@ -47,33 +47,32 @@ public class DownButton : MonoBehaviour
     /// Needs a Collider to receive clicks. Modes 5 to 8 become 1 to 4; any other mode is ignored
     /// without a sound.
     /// </summary>
-    new public virtual void OnMouseDown()
+    public virtual void OnMouseDown()
     {
         if (this.pressActive)
         {
-            int currentMode = this.mode;
-            if (currentMode == 5)
+            if (this.mode == 5)
             {
                 Walls.mode = 1;
                 this.pressActive = false;
                 this.audio.PlayOneShot(this.donk);
                 this.StartCoroutine(this.ActiveDelay());
             }
-            else if (currentMode == 6)
+            else if (this.mode == 6)
             {
                 Walls.mode = 2;
                 this.pressActive = false;
                 this.audio.PlayOneShot(this.donk);
                 this.StartCoroutine(this.ActiveDelay());
             }
-            else if (currentMode == 7)
+            else if (this.mode == 7)
             {
                 Walls.mode = 3;
                 this.pressActive = false;
                 this.audio.PlayOneShot(this.donk);
                 this.StartCoroutine(this.ActiveDelay());
             }
-            else if (currentMode == 8)
+            else if (this.mode == 8)
             {
                 Walls.mode = 4;
                 this.pressActive = false;
@@ -86,13 +85,13 @@ public class DownButton : MonoBehaviour
     /// <summary>
     /// Blocks further clicks for 0.25 s after a mode change.
     /// </summary>
-    new public virtual IEnumerator ActiveDelay()
+    public virtual IEnumerator ActiveDelay()
     {
         yield return new WaitForSeconds(0.25f);
         this.pressActive = true;
     }
 
-    new public virtual void Main()
+    public virtual void Main()
     {
         this.walls = (Walls)this.gameObject.GetComponent(typeof(Walls));
     }

@@ -153,7 +153,7 @@ public class Fader : MonoBehaviour
 			}
 			
 			if (faderLocked == false && touchActive == true) {
-				if (transform.position.x < 7.25f || !(transform.position.x <= -7.25f)) {
+				if (transform.position.x < 7.25f || transform.position.x > -7.25f) {
 					if (retrySwipeActive == false && faderPaused == false) {
 						// A z of 5 is the depth from the camera used for the screen-to-world
 						// conversion.
@@ -180,7 +180,7 @@ public class Fader : MonoBehaviour
 		case 3:
 		
 			if (Input.GetButton ("LEFT")) {
-				if (!(transform.position.x <= -7.25f) && faderLocked == false) {
+				if (transform.position.x > -7.25f && faderLocked == false) {
 					// Moves along local y while the limits are checked on world x, so the paddle's
 					// rotation sets the direction.
 					transform.Translate (new Vector3 (0, speed, 0) * (Time.deltaTime * multiplier));
@@ -190,7 +190,7 @@ public class Fader : MonoBehaviour
 			
 			if (Input.GetButton ("RIGHT")) {
 				
-				if (!(transform.position.x >= 7.25f) && faderLocked == false) {
+				if (transform.position.x < 7.25f && faderLocked == false) {
 					transform.Translate (new Vector3 (0, -speed, 0) * (Time.deltaTime * multiplier));
 				}
 			}

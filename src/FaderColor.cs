@@ -10,7 +10,7 @@ public class FaderColor : MonoBehaviour
     public Color white;
     public Color blue;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         FaderColor.colorLerpNumber = 1;
     }
@@ -19,18 +19,17 @@ public class FaderColor : MonoBehaviour
     /// The colour is assigned outright every frame with no blending. Start resets the value to 1,
     /// so each load begins white, and values other than 1 to 3 keep the last colour.
     /// </summary>
-    new public virtual void Update()
+    public virtual void Update()
     {
-        int number = FaderColor.colorLerpNumber;
-        if (number == 1)
+        if (FaderColor.colorLerpNumber == 1)
         {
             this.renderer.material.color = this.white;
         }
-        else if (number == 2)
+        else if (FaderColor.colorLerpNumber == 2)
         {
             this.renderer.material.color = this.black;
         }
-        else if (number == 3)
+        else if (FaderColor.colorLerpNumber == 3)
         {
             this.renderer.material.color = this.blue;
         }

@@ -30,9 +30,8 @@ public class FaderLockedSprite : MonoBehaviour
         spriteRenderer.color = color;
         
         // Only x follows the fader; y and z stay as placed.
-        float x = tutorialFader.transform.position.x;
         Vector3 position = transform.position;
-        position.x = x;
+        position.x = tutorialFader.transform.position.x;
         transform.position = position;
     }
     

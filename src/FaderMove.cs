@@ -18,7 +18,7 @@ public class FaderMove : MonoBehaviour
     /// The fader starts off screen at y = -20, begins easing to y = 1 after 3 s, and the first
     /// arrow pair appears at 4 s.
     /// </summary>
-    new public virtual void Start()
+    public virtual void Start()
     {
         this.firstPos = new Vector4(0, - 20, 2);
         this.secondPos = new Vector4(0, 1, 2);
@@ -29,7 +29,7 @@ public class FaderMove : MonoBehaviour
         this.StartCoroutine(this.MoveDelay());
     }
 
-    new public virtual IEnumerator MoveDelay()
+    public virtual IEnumerator MoveDelay()
     {
         yield return new WaitForSeconds(3);
         this.moveDelay = false;
@@ -37,11 +37,11 @@ public class FaderMove : MonoBehaviour
         this.arrowsActive = true;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         if (!this.moveDelay)
         {
-            this.transform.position = (Vector3)Vector4.Lerp(this.transform.position, this.secondPos, UnityEngine.Time.deltaTime * 6);
+            this.transform.position = Vector4.Lerp(this.transform.position, this.secondPos, UnityEngine.Time.deltaTime * 6);
             if (this.transform.position == (Vector3)this.secondPos)
                 this.moveDelay = false;
         }
@@ -57,7 +57,7 @@ public class FaderMove : MonoBehaviour
         }
     }
 
-    new public virtual IEnumerator ArrowDelay()
+    public virtual IEnumerator ArrowDelay()
     {
         yield return new WaitForSeconds(1.25f);
         this.arrowsActive = true;

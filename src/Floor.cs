@@ -10,9 +10,8 @@ public class Floor : MonoBehaviour {
 	}
 
 	public virtual void Start() {
-		int val = 16;
 		var pos = transform.localScale;
-		pos.x = val;
+		pos.x = 16;
 		transform.localScale = pos;
 		// Static, so each Floor's Start resets the mode shared by all floors.
 		scaleType = 0;
@@ -25,17 +24,15 @@ public class Floor : MonoBehaviour {
 			break;
 		case 1:
 		{
-			int val = 16;
 			var pos = transform.localScale;
-			pos.x = val;
+			pos.x = 16;
 			transform.localScale = pos;
 			break;
 		}
 		case 2:
 		{
-			float val = 12.4f;
 			var pos = transform.localScale;
-			pos.x = val;
+			pos.x = 12.4f;
 			transform.localScale = pos;
 			break;
 		}

@@ -15,9 +15,8 @@ public class HitBoxIndicator : MonoBehaviour
     {
         // Alpha rises from 0 to 1 in half a second and back; this replaces Start's alpha 1 from
         // the first frame.
-        float alpha = Mathf.PingPong(Time.time*2, 1);
         Color color = renderer.material.color;
-        color.a = alpha;
+        color.a = Mathf.PingPong(Time.time*2, 1);
         renderer.material.color = color;
     }
 }

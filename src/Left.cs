@@ -19,10 +19,8 @@ public class Left : MonoBehaviour
 	
 	void Update ()
 	{
-		var mode = materialNumber;
-		
 		// Only 1 and 2 choose a material. Other values keep the current one.
-		switch (mode)
+		switch (materialNumber)
 		{
 			case 1:
 				renderer.material = material1;

@@ -38,17 +38,15 @@ public class NearMiss1 : MonoBehaviour {
 		// While scaleUp holds, the x scale is 5 and nearMoving is true. Otherwise x goes back to
 		// the width captured in Start.
 		if(scaleUp){
-			int tmpVar0 = 5;
-			Vector3 tmpVar1 = transform.localScale;
-			float tmpVar2 = tmpVar1.x = tmpVar0;
-			transform.localScale = tmpVar1;
+			Vector3 scale = transform.localScale;
+			scale.x = 5;
+			transform.localScale = scale;
 			
 			nearMoving = true;
 		} else {
-			float tmpVar3 = initScale;
-			Vector3 tmpVar4 = transform.localScale;
-			float tmpVar5 = tmpVar4.x = tmpVar3;
-			transform.localScale = tmpVar4;
+			Vector3 scale = transform.localScale;
+			scale.x = initScale;
+			transform.localScale = scale;
 			
 			nearMoving = false;
 		}

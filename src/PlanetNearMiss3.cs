@@ -40,16 +40,14 @@ public class PlanetNearMiss3 : MonoBehaviour {
 		// While scaleUp holds, width is fixed at 5 and nearMoving reports true; otherwise width
 		// returns to the width captured in Start.
 		if (scaleUp) {
-			float xPos2 = 5;
 			Vector3 temp2 = transform.localScale;
-			temp2.x = xPos2;
+			temp2.x = 5;
 			transform.localScale = temp2;
 			nearMoving = true;
 		}
 		else {
-			float xPos3 = initScale;
 			Vector3 temp3 = transform.localScale;
-			temp3.x = xPos3;
+			temp3.x = initScale;
 			transform.localScale = temp3;
 			nearMoving = false;
 		}

@@ -21,47 +21,41 @@ public class PlanetRightArrow : MonoBehaviour {
 		alphaOff = false;
 		fade = 1;
 		alpha = 0;
-		float newAlpha = alpha;
 		Color temp = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color;
-		temp.a = newAlpha;
+		temp.a = alpha;
 		((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = temp;
 		((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = lightGrey;
-		float xPos = transform.position.x + 0.75f;
 		Vector3 temp2 = transform.position;
-		temp2.x = xPos;
+		temp2.x = transform.position.x + 0.75f;
 		transform.position = temp2;
 		StartCoroutine(FadeOutDelay());
 		Destroy(gameObject, 5);
 	}
 	
 	public virtual void Update() {
-		float xPos2 = transform.position.x + (Time.deltaTime * 1.5f);
 		Vector3 temp2 = transform.position;
-		temp2.x = xPos2;
+		temp2.x = transform.position.x + (Time.deltaTime * 1.5f);
 		transform.position = temp2;
 		// Fade-in at 6 per second stops once alpha reaches 0.5, about 0.08 s from 0; the last
 		// frame may overshoot.
-		if ((fade == 1) && !(alpha >= 0.5f)) {
+		if ((fade == 1) && alpha < 0.5f) {
 			alpha += Time.deltaTime * 6;
-			float newAlpha = alpha;
 			Color temp = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color;
-			temp.a = newAlpha;
+			temp.a = alpha;
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = temp;
 		}
 		// Fade-out at 3 per second from about 0.5 takes roughly 0.17 s.
-		if ((fade == 2) && !(alpha <= 0)) {
+		if ((fade == 2) && alpha > 0) {
 			alpha -= Time.deltaTime * 3;
-			float newAlpha2 = alpha;
 			Color temp3 = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color;
-			temp3.a = newAlpha2;
+			temp3.a = alpha;
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = temp3;
 		}
 		// alphaOff hides the arrow every frame while set, overriding either fade; it is not
 		// cleared here.
 		if (alphaOff) {
-			int newAlpha3 = 0;
 			Color temp4 = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color;
-			temp4.a = newAlpha3;
+			temp4.a = 0;
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = temp4;
 		}
 	}

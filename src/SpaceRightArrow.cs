@@ -21,7 +21,7 @@ public class SpaceRightArrow : MonoBehaviour
     /// maxAlpha and alphaOff are static, so each new arrow's Start clears them for every arrow
     /// already on screen.
     /// </summary>
-    new public virtual void Start()
+    public virtual void Start()
     {
         SpaceRightArrow.maxAlpha = 0;
         SpaceRightArrow.alphaOff = false;
@@ -38,17 +38,16 @@ public class SpaceRightArrow : MonoBehaviour
         UnityEngine.Object.Destroy(this.gameObject, 5);
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
-        float newX = this.transform.position.x + UnityEngine.Time.deltaTime * 1.5f;
         Vector3 position = this.transform.position;
-        position.x = newX;
+        position.x = this.transform.position.x + UnityEngine.Time.deltaTime * 1.5f;
         this.transform.position = position;
         if (this.fade == 1)
         {
             // At 6 per second alpha reaches 0.5 in about 0.08 s, and the last step can overshoot
             // it.
-            if (!(this.alpha >= 0.5f))
+            if (this.alpha < 0.5f)
             {
                 this.alpha += UnityEngine.Time.deltaTime * 6;
                 Color color = this.GetComponent<SpriteRenderer>().color;
@@ -61,7 +60,7 @@ public class SpaceRightArrow : MonoBehaviour
         {
             // At 3 per second this takes about 0.17 s from 0.5, and alpha can end slightly below
             // zero.
-            if (!(this.alpha <= 0))
+            if (this.alpha > 0)
             {
                 this.alpha -= UnityEngine.Time.deltaTime * 3;
                 Color color = this.GetComponent<SpriteRenderer>().color;
@@ -83,7 +82,7 @@ public class SpaceRightArrow : MonoBehaviour
     /// <summary>
     /// Fading out starts 3.75 s in, and the Destroy call in Start removes the object at 5 s.
     /// </summary>
-    new public virtual IEnumerator FadeOutDelay()
+    public virtual IEnumerator FadeOutDelay()
     {
         yield return new WaitForSeconds(3.75f);
         this.fade = 2;

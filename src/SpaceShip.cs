@@ -7,13 +7,13 @@ public class SpaceShip : MonoBehaviour
     public float randomX;
     public Vector3 respawnPoint;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         // Integer Range excludes its maximum, so x is a whole number from -7 to 6.
         this.transform.position = new Vector3(UnityEngine.Random.Range(- 7, 7), 15, 8.5f);
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         // The target sits straight below at y = -15, so the ship falls 30 units at 4 per second,
         // which takes 7.5 s.

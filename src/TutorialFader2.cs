@@ -74,14 +74,14 @@ public class TutorialFader2 : MonoBehaviour {
         tempAccel.x = Input.acceleration.x * multiplier;
         // Tilt under ±0.035 after scaling is ignored as a dead zone. Above it, multiplier is
         // applied twice: 0.1 becomes 0.11, then a move of 0.121 per frame.
-        if (!(tempAccel.x >= -0.035F) && (faderLockedType == 0) && !faderPaused || !(tempAccel.x <= 0.035F) && (faderLockedType == 0) && !faderPaused)
+        if (tempAccel.x < -0.035F && (faderLockedType == 0) && !faderPaused || tempAccel.x > 0.035F && (faderLockedType == 0) && !faderPaused)
         	transform.position = new Vector3(transform.position.x + tempAccel.x * multiplier, transform.position.y, transform.position.z);
         break;
       case 2:
         // Any lock clears touchActive, so touch control stays off until touchActive is set again.
         if (faderLockedType > 0) touchActive = false;
         if ((faderLockedType == 0) && touchActive)
-          if ((transform.position.x < 7.25F) || !(transform.position.x <= -7.25F))
+          if ((transform.position.x < 7.25F) || transform.position.x > -7.25F)
 	  	if (!faderPaused) {
           	// z of 5 gives ScreenToWorldPoint a depth in front of the camera.
           	mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 5);
@@ -90,8 +90,8 @@ public class TutorialFader2 : MonoBehaviour {
 		}
         break;
       case 3:
-        if (Input.GetButton("LEFT")) if (!(transform.position.x <= -7.25F) && (faderLockedType == 0)) transform.Translate(new Vector3(0, speed, 0) * (Time.deltaTime * multiplier));
-	if (Input.GetButton("RIGHT")) if (!(transform.position.x >= 7.25F) && (faderLockedType == 0)) transform.Translate(new Vector3(0, -speed, 0) * (Time.deltaTime * multiplier));
+        if (Input.GetButton("LEFT")) if (transform.position.x > -7.25F && (faderLockedType == 0)) transform.Translate(new Vector3(0, speed, 0) * (Time.deltaTime * multiplier));
+	if (Input.GetButton("RIGHT")) if (transform.position.x < 7.25F && (faderLockedType == 0)) transform.Translate(new Vector3(0, -speed, 0) * (Time.deltaTime * multiplier));
         break;
     }
 

@@ -227,29 +227,28 @@ public class TutorialBarrier1 : MonoBehaviour
 		}
 		if (state == stateActive && TutorialEventHandler2.gameActive)
 		{
-			int num = materialNumber;
-			if (num == 1)
+			if (materialNumber == 1)
 			{
 				renderer.material = activeMaterial;
 				transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, 0.5f);
 			}
 			else
 			{
-				if (num == 2)
+				if (materialNumber == 2)
 				{
 					renderer.material = activeMaterial2;
 					transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, 0.5f);
 				}
 				else
 				{
-					if (num == 3)
+					if (materialNumber == 3)
 					{
 						renderer.material = activeMaterial2;
 						transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, 0.5f);
 					}
 				}
 			}
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(flashActive, transform.position, transform.rotation);
+			GameObject activeFlash = (GameObject)UnityEngine.Object.Instantiate(flashActive, transform.position, transform.rotation);
 			audio.PlayOneShot(soundActive);
 			// This comes after the material branch, so an active barrier always ends 0.75 deep
 			// whatever materialNumber holds.
@@ -258,20 +257,19 @@ public class TutorialBarrier1 : MonoBehaviour
 		}
 		if (state == stateInactive)
 		{
-			int num2 = materialNumber;
-			if (num2 == 1)
+			if (materialNumber == 1)
 			{
 				renderer.material = inactiveMaterial;
 			}
 			else
 			{
-				if (num2 == 2)
+				if (materialNumber == 2)
 				{
 					renderer.material = inactiveMaterial2;
 				}
 				else
 				{
-					if (num2 == 3)
+					if (materialNumber == 3)
 					{
 						renderer.material = inactiveMaterial2;
 					}
@@ -298,21 +296,20 @@ public class TutorialBarrier1 : MonoBehaviour
 	{
 		if (other.tag == "Fader" && state == stateActive)
 		{
-			int num = materialNumber;
-			if (num == 1)
+			if (materialNumber == 1)
 			{
 				UnityEngine.Object.Instantiate(endBarrier1, transform.position, Quaternion.identity);
 			}
 			else
 			{
-				if (num == 2)
+				if (materialNumber == 2)
 				{
 					UnityEngine.Object.Instantiate(barrierEndFlash2, transform.position, Quaternion.identity);
 					UnityEngine.Object.Instantiate(endBarrier2, transform.position, Quaternion.identity);
 				}
 				else
 				{
-					if (num == 3)
+					if (materialNumber == 3)
 					{
 						UnityEngine.Object.Instantiate(barrierEndFlash3, transform.position, Quaternion.identity);
 						UnityEngine.Object.Instantiate(endBarrier2, transform.position, Quaternion.identity);
@@ -323,7 +320,7 @@ public class TutorialBarrier1 : MonoBehaviour
 			audio.PlayOneShot(gameOver);
 			movementIsOn = false;
 			// The idle branch restores the idle material and clears NearMiss1.nearActive.
-			ChangeState(1);
+			ChangeState(stateIdle);
 			// passType 1 hands the loss to TutorialEventHandler2, and faderPaused freezes the
 			// fader where it hit.
 			TutorialEventHandler2.passType = 1;
@@ -339,21 +336,20 @@ public class TutorialBarrier1 : MonoBehaviour
 	{
 		if (other.tag == "Fader" && state == stateActive)
 		{
-			int num = materialNumber;
-			if (num == 1)
+			if (materialNumber == 1)
 			{
 				UnityEngine.Object.Instantiate(endBarrier1, transform.position, Quaternion.identity);
 			}
 			else
 			{
-				if (num == 2)
+				if (materialNumber == 2)
 				{
 					UnityEngine.Object.Instantiate(barrierEndFlash2, transform.position, Quaternion.identity);
 					UnityEngine.Object.Instantiate(endBarrier2, transform.position, Quaternion.identity);
 				}
 				else
 				{
-					if (num == 3)
+					if (materialNumber == 3)
 					{
 						UnityEngine.Object.Instantiate(barrierEndFlash3, transform.position, Quaternion.identity);
 						UnityEngine.Object.Instantiate(endBarrier2, transform.position, Quaternion.identity);
@@ -363,7 +359,7 @@ public class TutorialBarrier1 : MonoBehaviour
 			ScreenShake.shake = 0.3f;
 			audio.PlayOneShot(gameOver);
 			movementIsOn = false;
-			ChangeState(1);
+			ChangeState(stateIdle);
 			TutorialEventHandler2.passType = 1;
 			TutorialFader2.faderPaused = true;
 		}
