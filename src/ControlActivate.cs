@@ -7,7 +7,7 @@ public class ControlActivate : MonoBehaviour
     /// <summary>
     /// This overwrites any saved choice with control type 1 every time it starts.
     /// </summary>
-    new public virtual void Start()
+    public virtual void Start()
     {
         PlayerPrefs.SetInt("ControlType", 1);
     }

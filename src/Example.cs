@@ -7,14 +7,14 @@ public class Example : MonoBehaviour
     [NonSerialized]
     public static bool alphaOff;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         Color color = this.renderer.material.color;
         color.a = 1f;
         this.renderer.material.color = color;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         // The first instance to run clears the flag, so other instances with this script stay
         // visible.

@@ -12,9 +12,9 @@ public class GameOverSprite2 : MonoBehaviour {
 	// Methods
 
 	public virtual void  Start (){
-		Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tmpVar1 = tmpVar0.a = 0.5f;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+		Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+		color.a = 0.5f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 		
 		alphaTrigger = false;
 		
@@ -39,16 +39,16 @@ public class GameOverSprite2 : MonoBehaviour {
 		if(alphaTrigger){
 			alphaFade -= Time.deltaTime * 3;
 			
-			Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-			float tmpVar1 = tmpVar0.a = alphaFade;
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+			Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+			color.a = alphaFade;
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 			
 			// The last step can overshoot 0.15, so alpha is pinned to exactly 0.15 and the fade
 			// stops.
 			if(alphaFade <= 0.15f){
-				Color tmpVar2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				float tmpVar3 = tmpVar2.a = 0.15f;
-				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar2;
+				color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+				color.a = 0.15f;
+				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 				
 				alphaTrigger = false;
 			}

@@ -22,9 +22,9 @@ public class GameOverText2 : MonoBehaviour {
 		transform.position = firstPos;
 		transform.eulerAngles = new Vector3(0, 0, 2.5f);
 		
-		Color tmpVar0 = renderer.material.color;
-		float tmpVar1 = tmpVar0.a = 1;
-		renderer.material.color = tmpVar0;
+		Color color = renderer.material.color;
+		color.a = 1;
+		renderer.material.color = color;
 		
 		lerpType = 1;
 		

@@ -15,7 +15,7 @@ public class GameTitle : MonoBehaviour
     private bool normalMove1;
     private bool normalMove2;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         this.firstPos = new Vector4(- 27, 3, - 1.5f);
         this.secondPos = new Vector4(- 10, 3.7f, - 1.5f);
@@ -29,12 +29,12 @@ public class GameTitle : MonoBehaviour
         this.lerpMove = true;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         this.timer += UnityEngine.Time.deltaTime;
         // The object is destroyed 2 s after it starts, whichever movement stage is running.
         // Destroy takes effect after this frame, so the rest of Update still runs.
-        if (!(this.timer < 2))
+        if (this.timer >= 2)
         {
             UnityEngine.Object.Destroy(this.gameObject);
         }

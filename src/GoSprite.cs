@@ -14,18 +14,16 @@ public class GoSprite : MonoBehaviour
 		if (alphaType == 1)
 		{
 			// PingPong on Time.time * 2 fades alpha 0→1→0 once per second.
-			float a = Mathf.PingPong(Time.time * 2, 1);
 			var existingColor = ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color;
-			existingColor.a = a;
+			existingColor.a = Mathf.PingPong(Time.time * 2, 1);
 			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = existingColor;
 		}
 		
 		else if (alphaType == 2)
 		{
 			// Mode 2 holds the sprite fully opaque. Any other value leaves alpha as last set.
-			float a = 1;
 			var existingColor = ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color;
-			existingColor.a = a;
+			existingColor.a = 1;
 			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = existingColor;
 		}
 	}

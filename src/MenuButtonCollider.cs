@@ -56,7 +56,7 @@ public class MenuButtonCollider : MonoBehaviour
 			if (pressActive == true)
 			{
 				Fader.leftLerp = true;
-				pressed = true;;
+				pressed = true;
 				pressActive = false;
 				// This removes the retry button so only one choice can be made.
 				RetryButtonCollider.destroy = true;

@@ -14,17 +14,15 @@ public class RightButtonSprite : MonoBehaviour
 	{
 		if (alphaType == 1)
 		{
-			float a = Mathf.PingPong(Time.time * 2, 1);
 			var existingColor = ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color;
-			existingColor.a = a;
+			existingColor.a = Mathf.PingPong(Time.time * 2, 1);
 			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = existingColor;
 		}
 		
 		else if (alphaType == 2)
 		{
-			float a = 1;
 			var existingColor = ((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color;
-			existingColor.a = a;
+			existingColor.a = 1;
 			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).color = existingColor;
 		}
 	}

@@ -15,15 +15,13 @@ public class SelectButtonSprite : MonoBehaviour {
 			case 1:
 				// PingPong over 0..1 at double speed: fully visible after 0.5 s, back to clear at
 				// 1 s.
-				float alpha = Mathf.PingPong(Time.time * 2, 1);
 				Color temp = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				temp.a = alpha;
+				temp.a = Mathf.PingPong(Time.time * 2, 1);
 				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp;
 			break;
 			case 2:
-				int a = 1;
 				Color temp2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				temp2.a = a;
+				temp2.a = 1;
 				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp2;
 			break;
 		}

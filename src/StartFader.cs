@@ -38,9 +38,8 @@ public class StartFader : MonoBehaviour {
 			// Tilt below 0.035 either way is ignored as a dead zone; above it, x moves by the raw
 			// tilt each frame.
 			if ( (moveVector.x<-0.035f&&!faderLocked) || (moveVector.x>0.035f&&!faderLocked) ) {
-				float posX = transform.position.x + moveVector.x;
 				Vector3 temp = transform.position;
-				temp.x = posX;
+				temp.x = transform.position.x + moveVector.x;
 				transform.position = temp;
 			}
 			break;			
@@ -53,9 +52,8 @@ public class StartFader : MonoBehaviour {
 					newMousePos = Camera.main.ScreenToWorldPoint(mousePos);
 					// speed/2 is integer division: 10/2 = 5, so the fader covers 5 times deltaTime
 					// of the gap per frame.
-					float posY = Mathf.Lerp(transform.position.x, newMousePos.x, (speed/2) * Time.deltaTime);
 					Vector3 temp2 = transform.position;
-					temp2.x = posY;
+					temp2.x = Mathf.Lerp(transform.position.x, newMousePos.x, (speed/2) * Time.deltaTime);
 					transform.position = temp2;
 				}
 			}
@@ -74,9 +72,8 @@ public class StartFader : MonoBehaviour {
 			break;
 		}
 		// Every control path ends here, so x always stays within -5.25 to 5.25.
-		float clampedX = Mathf.Clamp(transform.position.x, -5.25f, 5.25f);
 		Vector3 temp3 = transform.position;
-		temp3.x = clampedX;
+		temp3.x = Mathf.Clamp(transform.position.x, -5.25f, 5.25f);
 		transform.position = temp3;
 	}
 }

@@ -19,31 +19,27 @@ public class StartLeftArrow : MonoBehaviour {
 		alphaOff=false;
 		fade = 1;
 		alpha=0;
-		float x = alpha;
 		Color temp = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		temp.a = x;
+		temp.a = alpha;
 		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp;
 		// Starts 0.75 left of where it was placed, then drifts left 1.5 units per second.
-		float y = transform.position.x - .75f;
 		Vector3 temp2 = transform.position;
-		temp2.x = y;
+		temp2.x = transform.position.x - .75f;
 		transform.position = temp2;
 		StartCoroutine(FadeOutDelay());
 		Destroy(gameObject, 5);
 	}
 	public virtual void Update() {
-		float speed = transform.position.x - (Time.deltaTime * 1.5f);
 		Vector3 temp = transform.position;
-		temp.x = speed;
+		temp.x = transform.position.x - (Time.deltaTime * 1.5f);
 		transform.position = temp;
 		if (fade == 1) {
 			if ( alpha < 1 ) {
 				alpha += Time.deltaTime;
 				// Shown alpha is six times the counter, so the arrow is opaque after about 0.17 s,
 				// though the counter keeps rising until 1 s.
-				float x = alpha * 6;
 				Color temp2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				temp2.a = x;
+				temp2.a = alpha * 6;
 				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp2;
 			}
 		}
@@ -52,17 +48,15 @@ public class StartLeftArrow : MonoBehaviour {
 				alpha -= Time.deltaTime;
 				// Shown alpha is three times the counter: starting near 1, it drops below opaque
 				// after about 0.67 s and reaches clear at about 1 s.
-				float x = alpha * 3;
 				Color temp2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-				temp2.a = x;
+				temp2.a = alpha * 3;
 				((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp2;
 			}
 		}
 		// alphaOff overrides both fades and keeps the arrow invisible every frame it is set.
 		if (alphaOff) {
-			int x = 0;
 			Color temp2 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-			temp2.a = x;
+			temp2.a = 0;
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = temp2;
 		}
 	}

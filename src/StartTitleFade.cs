@@ -21,12 +21,11 @@ public class StartTitleFade : MonoBehaviour {
 			// Alpha falls 1.5 per second, so from 1 it is gone in about 0.67 s.
 			color.a -= Time.deltaTime*1.5f;
 			renderer.material.color = color;
-			if (!(color.a > 0)) {
+			if (color.a <= 0) {
 				// The last step can overshoot below zero, so alpha is set to exactly 0 and the
 				// fade stops.
-				int x = 0;
 				Color temp = renderer.material.color;
-				temp.a = x;
+				temp.a = 0;
 				renderer.material.color = temp;
 				intoGrey=false;
 			}

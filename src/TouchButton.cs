@@ -46,8 +46,6 @@ public class TouchButton : MonoBehaviour {
 	}		
 
 	public virtual void Update () {
-		bool update = true;//A simple toggle so I can just call the value in the if statement, instead of typing "true" every time
-		
 		if(pulse){
 			// The pulse shrinks 0.1 per frame, not per second: with scale 1 it shows 1.5, 1.4 and
 			// so on down to 1.0, then resets after about six frames.
@@ -61,7 +59,7 @@ public class TouchButton : MonoBehaviour {
 				pulse = false;
 			}
 		}
-		if(GoButton.lerpMove==update && !GoButton.goPressed) {//Lerp the button to the center of the screen when the Go button is active and Go hasnt been pressed
+		if(GoButton.lerpMove && !GoButton.goPressed) {//Lerp the button to the center of the screen when the Go button is active and Go hasnt been pressed
 			// With deltaTime*10 at 60 fps, t is about 0.17, so each frame covers about a sixth of
 			// the remaining distance. At 10 fps or slower t reaches 1 and the button jumps
 			// straight to the target.
