@@ -20,9 +20,8 @@ public class AwesomeFade : MonoBehaviour
 		
 		// Starts fully transparent so case 1 has something to fade in. Setting alphaLerp to 1
 		// begins that fade.
-		float alpha = 0;
 		Color newColor = renderer.material.color;
-		newColor.a = alpha;
+		newColor.a = 0;
 		renderer.material.color = newColor;
 		alphaLerp = 1;
 	}
@@ -35,11 +34,9 @@ public class AwesomeFade : MonoBehaviour
 			case 1:
 				
 				// Alpha rises by 4 per second, so the fade-in takes about 0.25 s.
-				float a1 = renderer.material.color.a + Time.deltaTime*4;
-			
 				Color newColor = renderer.material.color;
 			
-				newColor.a = a1;
+				newColor.a = renderer.material.color.a + Time.deltaTime*4;
 			
 				renderer.material.color = newColor;
 			
@@ -56,11 +53,9 @@ public class AwesomeFade : MonoBehaviour
 			
 			case 2:
 				
-				float a2 = renderer.material.color.a - Time.deltaTime*4;
-				
 				Color newColor2 = renderer.material.color;
 				
-				newColor2.a = a2;
+				newColor2.a = renderer.material.color.a - Time.deltaTime*4;
 				
 				renderer.material.color = newColor2;
 				

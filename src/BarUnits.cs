@@ -31,7 +31,7 @@ public class BarUnits : MonoBehaviour {
 		fade=1;
 		colorLerpType=0;
 		//gets the sprite renderer and resets the sprite to grey since the game will start out like that
-		((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = (grey);
+		((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color = (grey);
 	}
 	/// <summary>
 	/// fade starts at 1 and loses deltaTime each frame while triggered. Alpha therefore falls from
@@ -39,38 +39,37 @@ public class BarUnits : MonoBehaviour {
 	/// </summary>
 	void  Update (){
 		//switches the sprite renderer sprite source to change the digit number...
-		int switchexpr_1 = (int) (number);
 		// A number outside 0 to 9 leaves the previous sprite in place.
-		if (switchexpr_1 == 0) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite0);
-		} else if (switchexpr_1 == 1) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite1);
-		} else if (switchexpr_1 == 2) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite2);
-		} else if (switchexpr_1 == 3) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite3);
-		} else if (switchexpr_1 == 4) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite4);
-		} else if (switchexpr_1 == 5) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite5);
-		} else if (switchexpr_1 == 6) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite6);
-		} else if (switchexpr_1 == 7) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite7);
-		} else if (switchexpr_1 == 8) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite8);
-		} else if (switchexpr_1 == 9) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).sprite = (sprite9);
+		if (number == 0) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite0);
+		} else if (number == 1) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite1);
+		} else if (number == 2) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite2);
+		} else if (number == 3) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite3);
+		} else if (number == 4) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite4);
+		} else if (number == 5) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite5);
+		} else if (number == 6) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite6);
+		} else if (number == 7) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite7);
+		} else if (number == 8) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite8);
+		} else if (number == 9) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).sprite = (sprite9);
 		}
 		//when bar is called to update, boolean is triggered where the red sprite then fades in before fading back out
 		if(alphaIsTriggered==true){
 			//0.5f seems like a good fade in time
 			fade-=Time.deltaTime;
 			//all UPDATE climbs is because we update the alpha continuously between 1-0.5
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = new Color(((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.r,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.g,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.b, fade );
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color = new Color(((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.r,((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.g,((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.b, fade );
 			//just when its about done fading it then happily turns completely off, keeping the colour remaining
 			if(fade<=0.5f){
-				((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = new Color(((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.r,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.g,((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color.b, 0.5f );
+				((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color = new Color(((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.r,((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.g,((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color.b, 0.5f );
 				//ready to fade again on the next trigger
 				fade=1;
 				// The flag is shared, so the first instance to reach 0.5 ends the flash on every
@@ -79,16 +78,15 @@ public class BarUnits : MonoBehaviour {
 			}
 		}
 		//every bar fades back from red to grey after changing digits...
-		int switchexpr_2 = (int) (colorLerpType);
 		// t is deltaTime*10, so at 60 fps each frame closes about a sixth of the gap to the target
 		// colour, alpha included. That overrides the flash alpha written above in the same frame.
 		// Color.Lerp clamps t, so below 10 fps it snaps straight to the target. Type 0 leaves the
 		// colour alone.
-		if (switchexpr_2 == 1) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = (Color.Lerp(((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color ,grey, Time.deltaTime*10 ));
+		if (colorLerpType == 1) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color = (Color.Lerp(((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color ,grey, Time.deltaTime*10 ));
 			//in this case its done when the timmer runs out in the mayor clock
-		} else if (switchexpr_2 == 2) {
-			((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color = (Color.Lerp(((	SpriteRenderer )((Component)this).GetComponent( typeof(SpriteRenderer) )).color ,lightBlue, Time.deltaTime*10 ));
+		} else if (colorLerpType == 2) {
+			((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color = (Color.Lerp(((	SpriteRenderer )GetComponent( typeof(SpriteRenderer) )).color ,lightBlue, Time.deltaTime*10 ));
 		}
 	}
 	

@@ -26,9 +26,8 @@ public class FlashPulse : MonoBehaviour {
 	}
 
 	public virtual void opacityHalf() {
-		float alphaLevel = 0.7f;
 		var newColor = renderer.material.color;
-		newColor.a = alphaLevel;
+		newColor.a = 0.7f;
 		renderer.material.color = newColor;
 	}
 

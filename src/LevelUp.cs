@@ -25,9 +25,9 @@ public class LevelUp : MonoBehaviour {
 		transform.position = firstPos;
 		transform.eulerAngles = new Vector3(0, 0, 2.5f);
 		
-		Color tmpVar0 = renderer.material.color;
-		float tmpVar1 = tmpVar0.a = 1;
-		renderer.material.color = tmpVar0;
+		Color color = renderer.material.color;
+		color.a = 1;
+		renderer.material.color = color;
 		
 		lerpType = 1;
 	}
@@ -58,10 +58,9 @@ public class LevelUp : MonoBehaviour {
 			break;
 			
 		case 3:
-			float tmpVar0 = renderer.material.color.a - Time.deltaTime * 3;
-			Color tmpVar1 = renderer.material.color;
-			float tmpVar2 = tmpVar1.a = tmpVar0;
-			renderer.material.color = tmpVar1;
+			Color color = renderer.material.color;
+			color.a = renderer.material.color.a - Time.deltaTime * 3;
+			renderer.material.color = color;
 			
 			// The fade is checked against 0 rather than tested for equality, so an overshooting
 			// frame still destroys the banner.

@@ -14,9 +14,9 @@ public class LevelUpSpaceSprite : MonoBehaviour {
 	// Methods
 
 	public virtual void  Start (){
-		Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-		float tmpVar1 = tmpVar0.a = 0.9f;
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+		Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+		color.a = 0.9f;
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 		
 		alphaTrigger = false;
 		
@@ -30,9 +30,9 @@ public class LevelUpSpaceSprite : MonoBehaviour {
 		if(alphaTrigger){
 			alphaFade -= Time.deltaTime * 2;
 			
-			Color tmpVar0 = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
-			float tmpVar1 = tmpVar0.a = alphaFade;
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = tmpVar0;
+			Color color = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
+			color.a = alphaFade;
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = color;
 		}
 	}
 	

@@ -14,9 +14,8 @@ public class RightFlash : MonoBehaviour{
 	public virtual void  Start (){
 		hitOpen = true;
 		hit = false;
-		var  alpha  =  0;
 		var  tempColor  =  renderer.material.color;
-		tempColor.a = alpha;
+		tempColor.a = 0;
 		renderer.material.color = tempColor;
 		height = 2;
 	}

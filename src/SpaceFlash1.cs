@@ -14,9 +14,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -34,9 +33,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -55,9 +53,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -70,9 +67,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -91,9 +87,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -106,9 +101,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -127,9 +121,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -142,9 +135,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -163,9 +155,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -178,9 +169,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -199,9 +189,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -214,9 +203,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -235,9 +223,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -250,9 +237,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -271,9 +257,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -286,9 +271,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -307,9 +291,8 @@ public static bool  flashIsCalled;
 flashIsCalled = false;
 }
 public  virtual void  Start (){
-float  initialFade = 0;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 0;
 renderer.material.color = flashColor;
 }
 public  virtual void  Update (){
@@ -322,9 +305,8 @@ flashIsCalled = false;
 }
 }
 public  virtual void  flashTrigger (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 }
 public  virtual void  Main (){
@@ -357,9 +339,8 @@ height = height + 0.3f;
 }
 }
 public  virtual void  Flash (){
-float  initialFade = 1;
 Color  flashColor = renderer.material.color;
- flashColor.a = initialFade;
+ flashColor.a = 1;
 renderer.material.color = flashColor;
 UnityEngine.Object.Destroy(gameObject, 1);
 }
@@ -676,9 +657,9 @@ maxAlpha = 0;
 alphaOff = false;
 fade = 1;
 alpha = 0;
-Color  pressedRight = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
- pressedRight.a = pressedRight.a = alpha;
-((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = pressedRight;
+Color  color = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
+ color.a = alpha;
+((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = color;
 ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = lightGrey;
 Vector3  arrowPosition = transform.position;
  // The arrow spawns 0.75 units left of where it was placed, then moves left 1.5 units per second,
@@ -692,26 +673,25 @@ public  virtual void  Update (){
 Vector3  arrowPosition = transform.position;
  arrowPosition.x = transform.position.x - ((Time.deltaTime) * 1.5f);
 transform.position = arrowPosition;
-if ((fade == 1) && (!(alpha >= 0.5f))) {
+if ((fade == 1) && (alpha < 0.5f)) {
 alpha = alpha + ((Time.deltaTime) * 6);
 Color  pulseColor = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
- pulseColor.a = pulseColor.a = alpha;
+ pulseColor.a = alpha;
 ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = pulseColor;
 }
 // Fading out at 3 per second takes about 0.17 s from 0.5, so the arrow is invisible from roughly
 // 3.9 s until it is destroyed at 5 s.
-if ((fade == 2) && (!(alpha <= 0))) {
+if ((fade == 2) && (alpha > 0)) {
 alpha = alpha - ((Time.deltaTime) * 3);
 Color  pulseColor = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
- pulseColor.a = pulseColor.a = alpha;
+ pulseColor.a = alpha;
 ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = pulseColor;
 }
 // Checked after both fades, so alphaOff overrides them on every frame it is set.
 if (alphaOff) {
-int  _do = 0;
-Color  pressedRight = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
- pressedRight.a = pressedRight.a = _do;
-((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = pressedRight;
+Color  color = ((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color;
+ color.a = 0;
+((SpriteRenderer)(GetComponent(typeof(SpriteRenderer)))).color = color;
 }
 }
 public  virtual IEnumerator FadeOutDelay (){

@@ -10,7 +10,7 @@ public class SpaceTranslucent : MonoBehaviour
     /// <summary>
     /// Starts at alpha 0.1 and clears the shared flag for every instance.
     /// </summary>
-    new public virtual void Start()
+    public virtual void Start()
     {
         Color color = this.renderer.material.color;
         color.a = 0.1f;
@@ -18,7 +18,7 @@ public class SpaceTranslucent : MonoBehaviour
         SpaceTranslucent.alphaOff = false;
     }
 
-    new public virtual void Update()
+    public virtual void Update()
     {
         // The flag is not cleared here, so objects stay hidden for as long as it is set.
         if (SpaceTranslucent.alphaOff)

@@ -14,7 +14,7 @@ public class SpectrumBlockSpace : MonoBehaviour
     public Color blue;
     public float speed;
 
-    new public virtual void Start()
+    public virtual void Start()
     {
         this.renderer.material.color = this.darkGrey;
     }
@@ -23,18 +23,17 @@ public class SpectrumBlockSpace : MonoBehaviour
     /// 1 eases toward darkGrey, 2 toward lightGrey and 3 toward blue, each covering deltaTime * 4
     /// of the gap per frame; any other value holds the current colour.
     /// </summary>
-    new public virtual void Update()
+    public virtual void Update()
     {
-        int type = SpectrumBlockSpace.colorLerpType;
-        if (type == 1)
+        if (SpectrumBlockSpace.colorLerpType == 1)
         {
             this.renderer.material.color = Color.Lerp(this.renderer.material.color, this.darkGrey, UnityEngine.Time.deltaTime * 4);
         }
-        else if (type == 2)
+        else if (SpectrumBlockSpace.colorLerpType == 2)
         {
             this.renderer.material.color = Color.Lerp(this.renderer.material.color, this.lightGrey, UnityEngine.Time.deltaTime * 4);
         }
-        else if (type == 3)
+        else if (SpectrumBlockSpace.colorLerpType == 3)
         {
             this.renderer.material.color = Color.Lerp(this.renderer.material.color, this.blue, UnityEngine.Time.deltaTime * 4);
         }

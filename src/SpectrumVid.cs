@@ -42,62 +42,50 @@ public class SpectrumVid : MonoBehaviour
             leftScale.x = leftPos; 
             left.transform.localScale = leftScale;
 
-            float rightPos = 2.75f + (low * 3);
             Vector3 rightScale = right.transform.localScale;
-            rightScale.x = rightPos; 
+            rightScale.x = 2.75f + (low * 3); 
             right.transform.localScale = rightScale;
         }
 
-        float faderPos = 2f + (low * 3);
         Vector3 faderScale = fader.transform.localScale;
-        faderScale.x = faderPos; 
+        faderScale.x = 2f + (low * 3); 
         fader.transform.localScale = faderScale;
 
         // Bars are 2 at silence plus band times gain; mid = 0.05 with gain 32 gives 3.6. Only y
         // changes.
-        float low1Pos = 2f + (low * 18);
         Vector3 low1Scale = low1.transform.localScale;
-        low1Scale.y = low1Pos; 
+        low1Scale.y = 2f + (low * 18); 
         low1.transform.localScale = low1Scale;
-        float low2Pos = 2f + (low * 18);
         Vector3 low2Scale = low2.transform.localScale;
-        low2Scale.y = low2Pos; 
+        low2Scale.y = 2f + (low * 18); 
         low2.transform.localScale = low2Scale;
         
-        float lowMid1Pos = 2f + (lowMid * 18);
         Vector3 lowMid1Scale = lowMid1.transform.localScale;
-        lowMid1Scale.y = lowMid1Pos; 
+        lowMid1Scale.y = 2f + (lowMid * 18); 
         lowMid1.transform.localScale = lowMid1Scale;
-        float lowMid2Pos = 2f + (lowMid * 18);
         Vector3 lowMid2Scale = lowMid2.transform.localScale;
-        lowMid2Scale.y = lowMid2Pos; 
+        lowMid2Scale.y = 2f + (lowMid * 18); 
         lowMid2.transform.localScale = lowMid2Scale;
         
-        float mid1Pos = 2f + (mid * 32);
         Vector3 mid1Scale = mid1.transform.localScale;
-        mid1Scale.y = mid1Pos; 
+        mid1Scale.y = 2f + (mid * 32); 
         mid1.transform.localScale = mid1Scale;
-        float mid2Pos = 2f + (mid * 32);
         Vector3 mid2Scale = mid2.transform.localScale;
-        mid2Scale.y = mid2Pos; 
+        mid2Scale.y = 2f + (mid * 32); 
         mid2.transform.localScale = mid2Scale;
 
-        float midHigh1Pos = 2f + (midHigh * 18);
         Vector3 midHigh1Scale = midHigh1.transform.localScale;
-        midHigh1Scale.y = midHigh1Pos; 
+        midHigh1Scale.y = 2f + (midHigh * 18); 
         midHigh1.transform.localScale = midHigh1Scale;
-        float midHigh2Pos = 2f + (midHigh * 18);
         Vector3 midHigh2Scale = midHigh2.transform.localScale;
-        midHigh2Scale.y = midHigh2Pos; 
+        midHigh2Scale.y = 2f + (midHigh * 18); 
         midHigh2.transform.localScale = midHigh2Scale;
         
-        float high1Pos = 2f + (high * 24);
         Vector3 high1Scale = high1.transform.localScale;
-        high1Scale.y = high1Pos; 
+        high1Scale.y = 2f + (high * 24); 
         high1.transform.localScale = high1Scale;
-        float high2Pos = 2f + (high * 24);
         Vector3 high2Scale = high2.transform.localScale;
-        high2Scale.y = high2Pos; 
+        high2Scale.y = 2f + (high * 24); 
         high2.transform.localScale = high2Scale;
     }
 }

@@ -37,24 +37,20 @@ public class StartSpectrumAnalyzer : MonoBehaviour{
 		high = spectrum[52]+spectrum[26];
 		// Each scale is a base size plus band energy times a gain: with low = 0.1 the fader's x is
 		// 2.3, the arrows' x is 3.05 and the low bars' y is 3.8.
-		float low_scale = 2+low*3; 
 		Vector3 fade_scale = fader.transform.localScale;
-		fade_scale.x = low_scale; 
+		fade_scale.x = 2+low*3; 
 		fader.transform.localScale = fade_scale;
 		
-		float low_scale2 = 2.75f+low*3; 
 		Vector3 fade_scale2 = left.transform.localScale;
-		fade_scale2.x = low_scale2; 
+		fade_scale2.x = 2.75f+low*3; 
 		left.transform.localScale = fade_scale2;
 		
-		float low_scale3 = 2.75f+low*3; 
 		Vector3 fade_scale3 = right.transform.localScale;
-		fade_scale3.x = low_scale3; 
+		fade_scale3.x = 2.75f+low*3; 
 		right.transform.localScale = fade_scale3;
 
-		float low_scale4 = 2+low*18; 
 		Vector3 fade_scale4 = low1.transform.localScale;
-		fade_scale4.y = low_scale4; 
+		fade_scale4.y = 2+low*18; 
 		low1.transform.localScale = fade_scale4;
 		float low_scale5 = 2+low*18; 
 
@@ -62,45 +58,37 @@ public class StartSpectrumAnalyzer : MonoBehaviour{
 		fade_scale5.y = low_scale5; 
 		low2.transform.localScale = fade_scale5;
 
-		float low_scale6 = 2+lowMid*18; 
 		Vector3 fade_scale6 = lowMid1.transform.localScale;
-		fade_scale6.y = low_scale6; 
+		fade_scale6.y = 2+lowMid*18; 
 		lowMid1.transform.localScale = fade_scale6;
 
-		float low_scale7 = 2+lowMid*18; 
 		Vector3 fade_scale7 = lowMid2.transform.localScale;
-		fade_scale7.y = low_scale7; 
+		fade_scale7.y = 2+lowMid*18; 
 		lowMid2.transform.localScale = fade_scale7;
 
 		// Mid uses the largest gain, 32, so with equal energy its bars grow highest.
-		float low_scale8 = 2+mid*32; 
 		Vector3 fade_scale8 = mid1.transform.localScale;
-		fade_scale8.y = low_scale8; 
+		fade_scale8.y = 2+mid*32; 
 		mid1.transform.localScale = fade_scale8;
 
-		float low_scale9 = 2+mid*32; 
 		Vector3 fade_scale9 = mid2.transform.localScale;
-		fade_scale9.y = low_scale9; 
+		fade_scale9.y = 2+mid*32; 
 		mid2.transform.localScale = fade_scale9;
 
-		float low_scale10 = 2+midHigh*18; 
 		Vector3 fade_scale10 = midHigh1.transform.localScale;
-		fade_scale10.y = low_scale10; 
+		fade_scale10.y = 2+midHigh*18; 
 		midHigh1.transform.localScale = fade_scale10;
 
-		float low_scale11 = 2+midHigh*18; 
 		Vector3 fade_scale11 = midHigh2.transform.localScale;
-		fade_scale11.y = low_scale11; 
+		fade_scale11.y = 2+midHigh*18; 
 		midHigh2.transform.localScale = fade_scale11;
 
-		float low_scale12 = 2+high*24; 
 		Vector3 fade_scale12 = high1.transform.localScale;
-		fade_scale12.y = low_scale12; 
+		fade_scale12.y = 2+high*24; 
 		high1.transform.localScale = fade_scale12;
 
-		float low_scale13 = 2+high*24; 
 		Vector3 fade_scale13 = high2.transform.localScale;
-		fade_scale13.y = low_scale13; 
+		fade_scale13.y = 2+high*24; 
 		high2.transform.localScale = fade_scale13;
 	}
 }

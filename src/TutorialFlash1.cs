@@ -11,12 +11,9 @@ public class TutorialFlash1 : MonoBehaviour {
   }
 
   public virtual void Start() {
-    float alpha = 0.0F;
     Color tempColor = renderer.material.color;
-    float _tempColor1_1 = alpha;
-    tempColor.a = _tempColor1_1;
-    Color _renderer_material_color_1;
-    renderer.material.color = _renderer_material_color_1 = tempColor;
+    tempColor.a = 0.0F;
+    renderer.material.color = tempColor;
     alphaOn = false;
   }
 
@@ -37,12 +34,9 @@ public class TutorialFlash1 : MonoBehaviour {
   }
 
   public virtual void flashTrigger() {
-    float alpha = 1.0F;
     Color tempColor = renderer.material.color;
-    float _tempColor1_1 = alpha;
-    tempColor.a = _tempColor1_1;
-    Color _renderer_material_color_1;
-    renderer.material.color = _renderer_material_color_1 = tempColor;
+    tempColor.a = 1.0F;
+    renderer.material.color = tempColor;
   }
 
   public virtual void Main() {
