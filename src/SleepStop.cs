@@ -4,8 +4,8 @@ using UnityEngine;
 public class SleepStop : MonoBehaviour{
 	
 	public virtual void  Start (){
-		// -1 is Unity's SleepTimeout.NeverSleep, so the screen never dims.
-		Screen.sleepTimeout = -1;
+		// The screen never dims.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public virtual void  Update (){

@@ -105,6 +105,11 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Application
 	{
 		/// <summary>The named scene replaces the current one at the end of the frame.</summary>
