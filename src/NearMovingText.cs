@@ -52,9 +52,8 @@ public class NearMovingText : MonoBehaviour{
 	/// Starts fully transparent, so nothing shows before the first Update.
 	/// </summary>
 	public virtual void  Start (){
-		var  alpha  =  0;
 		var  tempColor  =  renderer.material.color;
-		tempColor.a = alpha;
+		tempColor.a = 0;
 		renderer.material.color = tempColor;
 		newVolume = 0;
 		volumeLimit = 0.6f;
@@ -89,25 +88,22 @@ public class NearMovingText : MonoBehaviour{
 			// A pair counts only when its moving and colliding flags are both set, and one pair is
 			// enough. The result is published as GameEventHandler.nearMoving every frame.
 			if ((near1Moving && near1Colliding) || (near2Moving && near2Colliding) || (near3Moving && near3Colliding) || (near4Moving && near4Colliding)) {
-				var  alpha  =  1;
 				var  tempColor  =  renderer.material.color;
-				tempColor.a = alpha;
+				tempColor.a = 1;
 				renderer.material.color = tempColor;
 				GameEventHandler.nearMoving = true;
 				newVolume += Time.deltaTime * 4;
 			}
 			else {
-				var  alpha  =  0.3f;
 				var  tempColor  =  renderer.material.color;
-				tempColor.a = alpha;
+				tempColor.a = 0.3f;
 				renderer.material.color = tempColor;
 				GameEventHandler.nearMoving = false;
 				newVolume -= Time.deltaTime * 4;
 			}
 		}else{
-			var  alpha  =  0;
 			var  tempColor  =  renderer.material.color;
-			tempColor.a = alpha;
+			tempColor.a = 0;
 			renderer.material.color = tempColor;
 			GameEventHandler.nearMoving = false;
 		}

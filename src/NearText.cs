@@ -42,9 +42,8 @@ public class NearText : MonoBehaviour{
 	private  float  newVolume;
 	
 	public virtual void  Start (){
-		var  alpha  =  0;
 		var  tempColor  =  renderer.material.color;
-		tempColor.a = alpha;
+		tempColor.a = 0;
 		renderer.material.color = tempColor;
 		audioOn = false;
 		audio.volume = 0;
@@ -83,9 +82,8 @@ public class NearText : MonoBehaviour{
 		colorNumber = GameEventHandler.globalMaterialNumber;
 		if (GameEventHandler.scoreTextActive){
 			if (near1Colliding || near2Colliding || near3Colliding || near4Colliding) {
-				var  alpha  =  1;
 				var  tempColor  =  renderer.material.color;
-				tempColor.a = alpha;
+				tempColor.a = 1;
 				renderer.material.color = tempColor;
 				MissText.alpha = 1;
 				GameEventHandler.nearActive = true;
@@ -94,18 +92,16 @@ public class NearText : MonoBehaviour{
 				newVolume += Time.deltaTime * 4;
 			}
 			else {
-				var  alpha  =  0.3f;
 				var  tempColor  =  renderer.material.color;
-				tempColor.a = alpha;
+				tempColor.a = 0.3f;
 				renderer.material.color = tempColor;
 				MissText.alpha = 0.3f;
 				GameEventHandler.nearActive = false;
 				newVolume -= Time.deltaTime * 4;
 			}
 		}else{
-			var  alpha  =  0;
 			var  tempColor  =  renderer.material.color;
-			tempColor.a = alpha;
+			tempColor.a = 0;
 			renderer.material.color = tempColor;
 			GameEventHandler.nearActive = false;
 			MissText.alpha = 0;

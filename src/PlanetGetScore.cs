@@ -40,7 +40,7 @@ public class PlanetGetScore : MonoBehaviour
         // get high score
         int highScore;
         highScore = PlayerPrefs.GetInt("PlanetHighScore");
-        // if high score is equal to one, change to 'pt' from 'pts'
+        // if the score is one, change to 'pt' from 'pts'
         if( endScore == 1)
         {
             // if it's one, show as score

@@ -51,17 +51,15 @@ public class PlanetNearMovingText : MonoBehaviour {
 			// Each zone needs both flags; touching a zone that is not widened leaves the text
 			// dimmed at 0.3.
 			if ((near1Moving && near1Colliding) || (near2Moving && near2Colliding) || (near3Moving && near3Colliding) || (near4Moving && near4Colliding)) {
-				float newAlpha = 1;
 				Color temp = renderer.material.color;
-				temp.a = newAlpha;
+				temp.a = 1;
 				renderer.material.color = temp;
 				PlanetEventHandler.nearMoving = true;
 				newVolume += Time.deltaTime * 4;
 			}
 			else {
-				float newAlpha2 = 0.3f;
 				Color temp2 = renderer.material.color;
-				temp2.a = newAlpha2;
+				temp2.a = 0.3f;
 				renderer.material.color = temp2;
 				PlanetEventHandler.nearMoving = false;
 				newVolume -= Time.deltaTime * 4;
@@ -70,9 +68,8 @@ public class PlanetNearMovingText : MonoBehaviour {
 		else {
 			// While score text is inactive, alpha is 0 and the flag is cleared, whatever the zones
 			// report.
-			int newAlpha3 = 0;
 			Color temp3 = renderer.material.color;
-			temp3.a = newAlpha3;
+			temp3.a = 0;
 			renderer.material.color = temp3;
 			PlanetEventHandler.nearMoving = false;
 		}

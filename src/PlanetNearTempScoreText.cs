@@ -41,9 +41,8 @@ public class PlanetNearTempScoreText : MonoBehaviour {
 		}
 		else if (lerpMove == 2) {
 			transform.position = Vector3.Lerp(transform.position, secondPos, Time.deltaTime * 20);
-			float tempAlpha = renderer.material.color.a - (Time.deltaTime * 3);
 			Color temp = renderer.material.color;
-			temp.a = tempAlpha;
+			temp.a = renderer.material.color.a - (Time.deltaTime * 3);
 			renderer.material.color = temp;
 			// The flag makes the tilt and delayed destroy run once; at 3 alpha per second the
 			// popup loses about 0.75 alpha in its last 0.25 s.

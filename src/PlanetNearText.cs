@@ -51,9 +51,8 @@ public class PlanetNearText : MonoBehaviour {
 			// Only nearColliding is needed here, unlike PlanetNearMovingText, which also requires
 			// the zone to be widened.
 			if (near1Colliding || near2Colliding || near3Colliding || near4Colliding) {
-				float newAlpha = 1;
 				Color temp = renderer.material.color;
-				temp.a = newAlpha;
+				temp.a = 1;
 				renderer.material.color = temp;
 				MissText.alpha = 1;
 				PlanetEventHandler.nearActive = true;
@@ -61,9 +60,8 @@ public class PlanetNearText : MonoBehaviour {
 				newVolume += Time.deltaTime * 4;
 			}
 			else {
-				float newAlpha2 = 0.3f;
 				Color temp2 = renderer.material.color;
-				temp2.a = newAlpha2;
+				temp2.a = 0.3f;
 				renderer.material.color = temp2;
 				MissText.alpha = 0.3f;
 				PlanetEventHandler.nearActive = false;
@@ -71,9 +69,8 @@ public class PlanetNearText : MonoBehaviour {
 			}
 		}
 		else {
-			int newAlpha3 = 0;
 			Color temp3 = renderer.material.color;
-			temp3.a = newAlpha3;
+			temp3.a = 0;
 			renderer.material.color = temp3;
 			PlanetEventHandler.nearActive = false;
 			MissText.alpha = 0;
