@@ -12,9 +12,8 @@ public class Flash4On : MonoBehaviour {
 	////////////////////////////////////
 	//initialize first so the others below work.
 		public void Start () {
-		float temp = 0;
 		Color change = renderer.material.color;
-        change.a = temp;
+        change.a = 0;
         renderer.material.color = change;
 	}
 	////////////////////////////////////
@@ -35,9 +34,8 @@ public class Flash4On : MonoBehaviour {
 	}
 	
 	public virtual void flashTrigger(){
-		float temp = 1;
 		Color change = renderer.material.color;
-        change.a = temp;
+        change.a = 1;
         renderer.material.color = change;
 	}
 	

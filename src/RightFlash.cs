@@ -26,9 +26,8 @@ public class RightFlash : MonoBehaviour{
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider other  ){
 		if (other.tag == "Fader" && hitOpen){
-			var  alpha  =  1.0f;
 			var  tempColor  =  renderer.material.color;
-			tempColor.a = alpha;
+			tempColor.a = 1.0f;
 			renderer.material.color = tempColor;
 			scale = true;
 			hit = true;
